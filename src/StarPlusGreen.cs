@@ -1,0 +1,39 @@
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Media;
+using Windows.UI.Xaml.Navigation;
+
+namespace Eldelia
+{
+    public sealed partial class StarPlusGreen : Page
+    {
+        public StarPlusGreen()
+        {
+            this.InitializeComponent();
+        }
+
+        private void showHand(object sender, Windows.UI.Xaml.Input.PointerRoutedEventArgs e)
+        {
+            // The handlers sit on the polygon itself, so only the drawn plus shape triggers the
+            // hover.
+            myPlus.Stroke = MyData.BlueBrush;
+            myPlus.Fill = MyData.WhiteBrush;
+            MyData.ChangeCursorIcon(true);
+        }
+        private void showArrow(object sender, Windows.UI.Xaml.Input.PointerRoutedEventArgs e)
+        {
+            // Resting look is a luminous green plus with black outline.
+            myPlus.Stroke = MyData.BlackBrush;
+            myPlus.Fill = MyData.LumGreenBrush;
+            MyData.ChangeCursorIcon(false);
+        }
+
+        /// <summary>
+        /// Lets a host recolour the plus; the next pointer exit resets it to luminous green.
+        /// </summary>
+        public void myPOLYGONFILL(Brush myBrush)
+        {
+            myPlus.Fill = myBrush;
+        }
+    }
+}
