@@ -1,4 +1,4 @@
-using MyData;
+using static Eldelia.MyData;
 using System;
 using System.Globalization;
 using System.Runtime.InteropServices.WindowsRuntime;
@@ -9,9 +9,7 @@ using Windows.UI;
 using Windows.UI.ApplicationSettings;
 using Windows.UI.Popups;
 using Windows.UI.Xaml;
-using Windows.UI.Xaml.Animation;
 using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Controls.Maps;
 using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Data;
 using Windows.UI.Xaml.Documents;
@@ -123,7 +121,7 @@ namespace Eldelia
 
         private void Hyperlink_Click(Hyperlink sender, HyperlinkClickEventArgs args)
         {
-            MyMainPage.searchEntered("Hermitage", _isDisambiguation: true);
+            MyMainPage.searchEntered("Hermitage", true, false);
             this.Hide();
         }
 

@@ -28,7 +28,7 @@ namespace Eldelia
     /// <summary>
     /// Provides application-specific behavior to supplement the default Application class.
     /// </summary>
-    public sealed class App : Application, IComponentConnector, IXamlMetadataProvider
+    public sealed partial class App : Application, IComponentConnector, IXamlMetadataProvider
     {
         private Frame _RootFrame =null;
 
@@ -316,6 +316,8 @@ namespace Eldelia
                 return;
 
             _contentLoaded = true;
+
+            Application.LoadComponent(this, new Uri("ms-appx:///App.xaml"), ComponentResourceLocation.Application);
         }
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]

@@ -25,13 +25,5 @@ namespace Eldelia
 {
     public sealed partial class App : Application
     {
-        
-        /// <summary>
-        /// Loads the XAML-declared application resources before anything else runs.
-        /// </summary>
-        public App()
-        {
-            this.InitializeComponent();
-        }
     }
 }

@@ -802,7 +802,7 @@ namespace Eldelia
             // Requires the parent to be a StackPanel laid out as first child Grid, its third child
             // Grid, that Grid's first child StackPanel, and that StackPanel's fourth child a
             // Button. Any other layout throws here.
-            ThisOne = (((StackPanel)(((StackPanel)this.Parent).Children[0] as Grid).Children[2] as Grid).Children[0] as StackPanel).Children[3] as Button;
+            ThisOne = (((((StackPanel)this.Parent).Children[0] as Grid).Children[2] as Grid).Children[0] as StackPanel).Children[3] as Button;
             ThisOne.IsEnabled = true;
 
             btnGallery.IsEnabled = true;

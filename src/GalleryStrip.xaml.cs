@@ -7,7 +7,6 @@ using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Documents;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
-using Windows.UI.Xaml.Controls.Maps;
 using Bing.Maps;
 using Windows.UI.Popups;
 using Windows.UI.Input;

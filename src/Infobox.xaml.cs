@@ -6,7 +6,6 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
-using BasicStuff;
 using Windows.UI.Xaml.Media.Imaging;
 using System.Threading.Tasks;
 using Windows.UI.Xaml.Media.Animation;
@@ -457,15 +456,15 @@ namespace Eldelia
             var myTexBlock = (TextBlock)sender;
             if (myTexBlock.Name.ToString() == "txtGallery")
             {
-                MyData.MyMainPage.searchEntered(_GalleryName, true);
+                MyData.MyMainPage.searchEntered(_GalleryName, true, false);
             }
             else if (myTexBlock.Name.ToString() == "txtCity")
             {
-                MyData.MyMainPage.searchEntered(_CityName, true);
+                MyData.MyMainPage.searchEntered(_CityName, true, false);
             }
             else if (myTexBlock.Name.ToString() == "txtState")
             {
-                MyData.MyMainPage.searchEntered(_StateName, true);
+                MyData.MyMainPage.searchEntered(_StateName, true, false);
             }
             else if (myTexBlock.Name.ToString() == "txtCountry")
             {
@@ -473,24 +472,24 @@ namespace Eldelia
                 // text already swapped in fillInfoBox.
                 if (txtCity.Text == "Jerusalem")
                 {
-                    MyData.MyMainPage.searchEntered("Israel/Palestine", true);
+                    MyData.MyMainPage.searchEntered("Israel/Palestine", true, false);
                 }
                 else if (txtCountry.Text == "LPR")
                 {
-                    MyData.MyMainPage.searchEntered("Luhansk People's Republic", true);
+                    MyData.MyMainPage.searchEntered("Luhansk People's Republic", true, false);
                 }
                 else if (txtCountry.Text == "DPR")
                 {
-                    MyData.MyMainPage.searchEntered("Donetsk People's Republic", true);
+                    MyData.MyMainPage.searchEntered("Donetsk People's Republic", true, false);
                 }
                 else
                 {
-                    MyData.MyMainPage.searchEntered(_CountryName, true);
+                    MyData.MyMainPage.searchEntered(_CountryName, true, false);
                 }
             }
             else
             {
-                MyData.MyMainPage.searchEntered(myTexBlock.Text, true);
+                MyData.MyMainPage.searchEntered(myTexBlock.Text, true, false);
             }
         }
 
@@ -506,14 +505,14 @@ namespace Eldelia
             // This name is searched under the shorter form "Rus'".
             if (myTexBlock.Text == "Kievan Rus'")
             {
-                MyData.MyMainPage.searchEntered("Rus'", true);
+                MyData.MyMainPage.searchEntered("Rus'", true, false);
             }
             else
             {
                 string name = myTexBlock.Text.Replace("Masons & Artisans", string.Empty).Replace("Architects & Builders", string.Empty);
                 name = name.Replace("Artisans", string.Empty).Replace("Architects", string.Empty);
                 name = name.Replace("Artisans", string.Empty).Replace("Architects", string.Empty);
-                MyData.MyMainPage.searchEntered(name.Trim(), true);
+                MyData.MyMainPage.searchEntered(name.Trim(), true, false);
             }
         }
 

@@ -52,6 +52,7 @@ namespace Eldelia
             {L_Key.ShowMM, true},
             {L_Key.Cap, 30},
             {L_Key.LastRain, DateTime.UtcNow.AddDays(-1).ToString(CultureInfo.InvariantCulture).Substring(0, 10)},
+            {L_Key.LogStamp, DateTime.UtcNow.AddDays(-1).ToString(CultureInfo.InvariantCulture).Substring(0, 10)},
             {L_Key.ID, Guid.NewGuid().ToString()},
             {L_Key.SpecialDayOverride, false},
             {L_Key.Minutes_Between_Refresh, 60},
@@ -116,6 +117,11 @@ namespace Eldelia
 #region Accessors
 
         public static String ID { get { return (String)L_Get(L_Key.ID); } }
+        /// <summary>
+        /// The first four bytes of the stored ID's GUID as a non-negative integer, so it stays the
+        /// same for as long as ID does.
+        /// </summary>
+        public static Int32 UserIDInt { get { return BitConverter.ToInt32(Guid.Parse(ID).ToByteArray(), 0) & Int32.MaxValue; } }
         public static String LogStamp { get { return (String)L_Get(L_Key.LogStamp); } set { L_Settings.Values[L_Key.LogStamp.ToString()] = value; } }
         public static Boolean SpecialDayOverride { get { return (Boolean)L_Get(L_Key.SpecialDayOverride); } set { L_Settings.Values[L_Key.SpecialDayOverride.ToString()] = value; } }
         public static Int32 AspectRatio { get { return (Int32)L_Get(L_Key.AspectRatio); } set { L_Settings.Values[L_Key.AspectRatio.ToString()] = value; } }
@@ -127,7 +133,7 @@ namespace Eldelia
         public static Boolean TileFive { get { return (Boolean)L_Get(L_Key.TileFive); } set { L_Settings.Values[L_Key.TileFive.ToString()] = value; } }
         public static Boolean ShowMM { get { return (Boolean)L_Get(L_Key.ShowMM); } set { L_Settings.Values[L_Key.ShowMM.ToString()] = value; } }
         public static Boolean ShowInfoOnLockScreen { get { return (Boolean)L_Get(L_Key.InfoOnLockScreen); } set { L_Settings.Values[L_Key.InfoOnLockScreen.ToString()] = value; } }
-        public static Boolean OnTrip { get { return (Boolean)L_Get(L_Key.OnVacation); } }
+        public static Boolean OnTrip { get { return (Boolean)L_Get(L_Key.OnVacation); } set { L_Settings.Values[L_Key.OnVacation.ToString()] = value; } }
         public static Boolean LockScreenTrip { get { return (Boolean)L_Get(L_Key.LockScreenTrip); } set { L_Settings.Values[L_Key.LockScreenTrip.ToString()] = value; } }
         public static Boolean ShowToastNotifications { get { return (Boolean)L_Get(L_Key.ShowToastNotifications); } set { L_Settings.Values[L_Key.ShowToastNotifications.ToString()] = value; } }
         public static Boolean ShowToastLock { get { return (Boolean)L_Get(L_Key.ShowLockToast); } set { L_Settings.Values[L_Key.ShowLockToast.ToString()] = value; } }

@@ -1177,7 +1177,7 @@ namespace Eldelia
 
                             StorageFile myNudedFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                            await nuderImage.DownloadToFileAsync(myNudedFile);
+                            await nuderImage.DownloadToFileAsync(myNudedFile.Path, System.IO.FileMode.Create);
 
                             return true;
                         }
@@ -1202,7 +1202,7 @@ namespace Eldelia
 
                             StorageFile myFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                            await Image.DownloadToFileAsync(myFile);
+                            await Image.DownloadToFileAsync(myFile.Path, System.IO.FileMode.Create);
                             return true;
                         }
                         catch
@@ -1229,7 +1229,7 @@ namespace Eldelia
 
                             StorageFile myFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                            await Image.DownloadToFileAsync(myFile);
+                            await Image.DownloadToFileAsync(myFile.Path, System.IO.FileMode.Create);
                             return true;
                         }
                         catch
@@ -1254,7 +1254,7 @@ namespace Eldelia
 
                             StorageFile myFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                            await Image.DownloadToFileAsync(myFile);
+                            await Image.DownloadToFileAsync(myFile.Path, System.IO.FileMode.Create);
                             return true;
                         }
                         catch
@@ -1280,7 +1280,7 @@ namespace Eldelia
 
                         StorageFile myFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                        await Image.DownloadToFileAsync(myFile);
+                        await Image.DownloadToFileAsync(myFile.Path, System.IO.FileMode.Create);
                         return true;
 
 
@@ -1312,7 +1312,7 @@ namespace Eldelia
 
                 StorageFile mytheFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                await theImage.DownloadToFileAsync(mytheFile);
+                await theImage.DownloadToFileAsync(mytheFile.Path, System.IO.FileMode.Create);
                 return true;
             }
             catch

@@ -51,8 +51,18 @@ namespace Eldelia
         public MainPage()
         {
             this.InitializeComponent();
-            
+
+            MyData.MyMainPage = this;
+            _PreviousSearches = new List<String>();
+            _AllMyPins = new List<Custompin>();
+            _MyWeasel = new Weasel();
+            _MyNamePlate = new NamePlate();
+            MyScreenSaver = new Slideshow();
+
             this.GotFocus += MainPage_GotFocus;
+            ApplicationData.Current.DataChanged += Current_DataChanged;
+            NetworkInformation.NetworkStatusChanged += NetworkInformation_NetworkStatusChanged;
+            NetworkInformation_NetworkStatusChanged();
         }
         #region "Why so Seiro"
         public async Task SetUserLocation()
@@ -945,7 +955,84 @@ namespace Eldelia
             }
         }
         #endregion
+        /// <summary>
+        /// Turns MyData.GalleriesToShow into the results: a numbered strip per gallery with an art
+        /// strip per work, and a numbered pin with the same number for each gallery with a known
+        /// location. The map is then fitted to the pins.
+        /// </summary>
+        private void populateTaskpane()
+        {
+            MyData.Zebra = new Dictionary<int, ArtStrip>();
+            this._AllMyPins = new List<Custompin>();
+
+            string myQueryClipped = MyData.ReplaceDiacritics(MyData.Clean(this._MyQuery));
+            int i = 0;
+
+            foreach (KeyValuePair<String, List<WorkOfArt>> entry in MyData.GalleriesToShow)
+            {
+                Gallery myGallery = entry.Value[0].Gallery;
+                Custompin myPin = null;
+
+                if (myGallery.IsKnownLocation)
+                {
+                    myPin = new Custompin(i + 1, myGallery, entry.Value[0].ID);
+                    myPin.Tapped += pin_tapped;
+
+                    Location loc = new Location(myGallery.Lat, myGallery.Long);
+                    this.myMap.Children.Add(myPin);
+                    MapLayer.SetPosition(myPin, loc);
+
+                    this._AllMyPins.Add(myPin);
+                    this._MyLocCol.Add(loc);
+                }
+
+                // A search for the gallery itself needs no count on its strip.
+                bool namesMatch = MyData.ReplaceDiacritics(MyData.Clean(myGallery.Name)) == myQueryClipped;
+
+                GalleryStrip myGalleryStrip = new GalleryStrip(myGallery, i, entry.Value.Count(w => w.IsReal), namesMatch, MyData.ExplodeGalleries, i == MyData.GalleriesToShow.Count - 1, myPin);
+
+                for (int j = 0; j < entry.Value.Count; j++)
+                {
+                    MyData.Zebra[entry.Value[j].ID] = myGalleryStrip.addArtStrip(entry.Value[j], j);
+                }
+
+                this._GalleryStrips.Add(myGalleryStrip);
+                this.myTaskPane.Children.Add(myGalleryStrip);
+                i++;
+            }
+
+            setMapView();
+        }
+
+        /// <summary>
+        /// Raises the pin above the other map children (the map draws them in order) and, when
+        /// select is set, records it as the selected pin.
+        /// </summary>
+        public Custompin bringPinToFront(Custompin myPin, bool select, bool toFront)
+        {
+            if (myPin == null) return null;
+
+            if (select)
+                MyData.MySelectedPin = myPin;
+
+            if (toFront && this.myMap.Children.Contains(myPin))
+            {
+                this.myMap.Children.Remove(myPin);
+                this.myMap.Children.Add(myPin);
+            }
+
+            return myPin;
+        }
+
         #region "Still Mad 4 You"
+        private async void showMessageNoResults(string myQuery)
+        {
+            var errorMessage = new MessageDialog("No results found for \"" + myQuery + "\".", "No Results");
+            errorMessage.Commands.Add(new UICommand("Close"));
+
+            var result = await errorMessage.ShowAsync();
+        }
+
         private async void showMessageNoLast10()
         {
             var errorMessage = new MessageDialog(MyData.IsWindows11 ? "No Lock Screen Images found." : "No Lock Screen / Live Tile Images found.", "No Results");

@@ -30,7 +30,41 @@ namespace Eldelia
     {
         public static uint HighContrastValue = 0;
 
-        public static CloudStorageAccount StorageAccount = CloudStorageAccount.Parse("DefaultEndpointsProtocol=https;AccountName=YOUR_ACCOUNT_NAME;AccountKey=YOUR_ACCOUNT_KEY");
+        /// <summary>
+        /// The values App stores in HighContrastValue, named by the text colour each scheme draws:
+        /// High Contrast #1 is yellow on black, #2 green on black, High Contrast Black white on
+        /// black and High Contrast White black on white.
+        /// </summary>
+        public static class HighContrastStyle
+        {
+            public const uint Standard = 0;
+            public const uint Yellow = 1;
+            public const uint Green = 2;
+            public const uint White = 3;
+            public const uint Black = 4;
+        }
+
+        // The same values under the names Custompin switches on; Custompin2 draws the same
+        // colours under the literal cases 0 to 4.
+        public const uint NotHighContrast = HighContrastStyle.Standard;
+        public const uint LegibleYellowOnBlack = HighContrastStyle.Yellow;
+        public const uint LegibleTealBlue = HighContrastStyle.Green;
+        public const uint LegibleWhiteBlue = HighContrastStyle.White;
+        public const uint LegibleYellowPurple = HighContrastStyle.Black;
+
+        /// <summary>
+        /// The one Azure storage account of the blobs, the log and the wiki table. Set to the local
+        /// storage emulator; put the account's own connection string here to use the real one.
+        /// </summary>
+        public const string StorageConnectionString = "UseDevelopmentStorage=true";
+
+        /// <summary>
+        /// Bing Maps key for the REST Locations service (reverse geocoding in Weasel), a placeholder
+        /// like the map control's Credentials in MainPage.xaml.
+        /// </summary>
+        public const string RevKey = "YOUR_BING_MAPS_KEY";
+
+        public static CloudStorageAccount StorageAccount = CloudStorageAccount.Parse(StorageConnectionString);
         public static Microsoft.WindowsAzure.Storage.Blob.CloudBlobClient BlobClient = StorageAccount.CreateCloudBlobClient();
         public static Dictionary<string, List<int>> LookUp;
         public static Dictionary<int, WorkOfArt> GetWorkOfArt;
@@ -214,7 +248,7 @@ namespace Eldelia
                 json += "}";
                 try
                 {
-                    var cloudStorageAccount = CloudStorageAccount.Parse("DefaultEndpointsProtocol=https;AccountName=YOUR_ACCOUNT_NAME;AccountKey=YOUR_ACCOUNT_KEY");
+                    var cloudStorageAccount = CloudStorageAccount.Parse(StorageConnectionString);
                     var blobClient = cloudStorageAccount.CreateCloudBlobClient();
                     var container = blobClient.GetContainerReference("generallog");
                     var guid = Guid.NewGuid();

@@ -385,9 +385,9 @@ namespace Eldelia
             // state and not the country. The label check keeps a country row named Georgia
             // searching as plain "Georgia".
             if (txtTwo.Text == "Georgia" && txtTwoLabel.Text == "State")
-                MyData.MyMainPage.searchEntered("Georgia, USA", true);
+                MyData.MyMainPage.searchEntered("Georgia, USA", true, false);
             else
-                MyData.MyMainPage.searchEntered(txtTwo.Text.Replace(" (No Data)", ""), true);
+                MyData.MyMainPage.searchEntered(txtTwo.Text.Replace(" (No Data)", ""), true, false);
 
         }
 
@@ -399,9 +399,9 @@ namespace Eldelia
             // This is the same Georgia rule as the second row. Here the first row can carry the
             // "State" label between zoom 3 and 5.
             if (txtOne.Text == "Georgia" && txtOneLabel.Text == "State")
-                MyData.MyMainPage.searchEntered("Georgia, USA", true);
+                MyData.MyMainPage.searchEntered("Georgia, USA", true, false);
             else
-                MyData.MyMainPage.searchEntered(txtOne.Text.Replace(" (No Data)", ""), true);
+                MyData.MyMainPage.searchEntered(txtOne.Text.Replace(" (No Data)", ""), true, false);
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Eldelia
         {
             // Any failure here or in the lookup below is swallowed and yields null, so callers see
             // a missing row and an unreachable service the same way.
-            CloudStorageAccount storageAccount = CloudStorageAccount.Parse("DefaultEndpointsProtocol=https;AccountName=<account-name>;AccountKey=<account-key>");
+            CloudStorageAccount storageAccount = CloudStorageAccount.Parse(MyData.StorageConnectionString);
             try
             {
                 CloudTableClient tableClient = storageAccount.CreateCloudTableClient();

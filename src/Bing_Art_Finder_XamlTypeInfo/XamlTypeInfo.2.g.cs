@@ -2,8 +2,6 @@
 
 namespace Eldelia.Bing_Art_Finder_XamlTypeInfo
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal partial class XamlTypeInfoProvider
     {
         private global::Windows.UI.Xaml.Markup.IXamlType CreateXamlType(int typeIndex)

@@ -1,0 +1,58 @@
+namespace Eldelia
+{
+    /// <summary>
+    /// Keys of the local settings. Each name is the stored key, so renaming one loses its value,
+    /// and Iso.LegacyCheck deletes any local key that is not named here.
+    /// </summary>
+    public enum L_Key
+    {
+        LiveTile_IsFav,
+        LiveTile_ImageID,
+        LiveTile_CustomSource,
+        Last10,
+        ShowArtInfo,
+        InfoOnLockScreen,
+        AspectRatio,
+        Win11First,
+        ManualRefreshShown,
+        ShowToastNotifications,
+        LockScreen_Enabled,
+        LowResFilter,
+        RepairedAR,
+        LockScreen_ImageID,
+        LockScreen_Crop,
+        CoverageFilter,
+        ShowLockToast,
+        TileFive,
+        LockScreenTrip,
+        ShowMM,
+        Cap,
+        LastRain,
+        LogStamp,
+        ID,
+        SpecialDayOverride,
+        Minutes_Between_Refresh,
+        FavKey,
+        SearchHistory,
+        LastCheck,
+        HomeLocationLat,
+        HomeLocationLong,
+        HomeLocationTimeStamp,
+        HomeLocationDaysElapsed,
+        FirstTime,
+        HomePlaces,
+        OnVacation,
+        ImageHistory,
+        OfflineDelete,
+        ShowedOfflineHome,
+        CustomLabel,
+        NudityFilter,
+        ViolenceFilter,
+        PhotoFilter,
+        ReligiousFilter,
+        PortraitFilter,
+        UserLocationLat,
+        UserLocationLong,
+        BeginTime
+    }
+}
