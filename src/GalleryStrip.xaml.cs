@@ -143,8 +143,8 @@ namespace Eldelia
                 if (txtCity.Text == "Donetsk, Ukraine" && MyData.Market == "ru-RU")
                     txtCity.Text = "Donetsk, DPR";
 
-                if (txtCity.Text == "Singapore City, Sinagpore")
-                    txtCity.Text = "Singpore";
+                if (txtCity.Text == "Singapore City, Singapore")
+                    txtCity.Text = "Singapore";
             }
             else if (iGallery.Name == "Private Collection (Whereabouts Unknown)")
             {

@@ -1129,7 +1129,7 @@ namespace Eldelia
                         }
                         else if (Iso.AspectRatio == 1)
                         {
-                            MyScreenSaver._ImageOne.Source = new BitmapImage(new Uri("https://images.example/images2x3blur/" + MyScreenSaver.ArtID + ".jpg"));
+                            MyScreenSaver._ImageOne.Source = new BitmapImage(new Uri("https://images.example/images3x2blur/" + MyScreenSaver.ArtID + ".jpg"));
                         }
                         else if (Iso.AspectRatio == 2)
                         {
@@ -1155,7 +1155,7 @@ namespace Eldelia
                         }
                         else if (Iso.AspectRatio == 1)
                         {
-                            MyScreenSaver._ImageTwo.Source = new BitmapImage(new Uri("https://images.example/images2x3blur/" + MyScreenSaver.ArtID + ".jpg"));
+                            MyScreenSaver._ImageTwo.Source = new BitmapImage(new Uri("https://images.example/images3x2blur/" + MyScreenSaver.ArtID + ".jpg"));
                         }
                         else if (Iso.AspectRatio == 2)
                         {

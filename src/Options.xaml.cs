@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Windows.ApplicationModel.Background;
 using Windows.Data.Xml.Dom;
@@ -1479,11 +1480,11 @@ namespace Eldelia
 
             int x;
 
-            if (Math.Round(cal, 3).ToString() == "1.5")
+            if (Math.Round(cal, 3).ToString(CultureInfo.InvariantCulture) == "1.5")
             {
                 x = 1;
             }
-            else if (Math.Round(cal, 3).ToString() == "1.896")
+            else if (Math.Round(cal, 3).ToString(CultureInfo.InvariantCulture) == "1.896")
             {
                 x = 2;
             }

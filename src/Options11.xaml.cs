@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using Windows.ApplicationModel.Background;
@@ -1293,9 +1294,9 @@ namespace Eldelia
             // The ratio is rounded to three places and compared as text. Example: 1920×1080 →
             // 1.778 → 16:9 (0). 1920×1280 → "1.5" → 3:2 (1). 3440×1440 → 2.389 > 2.2 → 21:9 (3).
             // Anything unmatched falls back to 0.
-            if (Math.Round(ratio, 3).ToString() == "1.5")
+            if (Math.Round(ratio, 3).ToString(CultureInfo.InvariantCulture) == "1.5")
                 newindex = 1; 
-            else if (Math.Round(ratio, 3).ToString() == "1.896")
+            else if (Math.Round(ratio, 3).ToString(CultureInfo.InvariantCulture) == "1.896")
                 newindex = 2; 
             else if (ratio > 2.2)
                 newindex = 3; 

@@ -253,7 +253,7 @@ namespace Eldelia
                 mDict.Add("Tunisia", "Tunisian");
                 mDict.Add("Turkey", "Turkish");
                 mDict.Add("Uganda", "Ugandan");
-                mDict.Add("Ukraine", "Ukranian");
+                mDict.Add("Ukraine", "Ukrainian");
                 mDict.Add("United Arab Emirates", "Emirati");
                 mDict.Add("Uzbekistan", "Uzbek");
                 mDict.Add("Venezuela", "Venezuelan");
