@@ -81,6 +81,9 @@ namespace Eldelia
             SettingsPane sender,
             SettingsPaneCommandsRequestedEventArgs args)
         {
+            args.Request.ApplicationCommands.Add(new SettingsCommand("Search", "Search", (command) => showSearchPane()));
+            args.Request.ApplicationCommands.Add(new SettingsCommand("Options", "Options", (command) => showOptions()));
+            args.Request.ApplicationCommands.Add(new SettingsCommand("About", "About", (command) => showAbout()));
         }
 
         public void showSearchPane()
@@ -106,6 +109,15 @@ namespace Eldelia
         /// </summary>
         /// <param name="args">Details about the launch request and process.</param>
         protected async override void OnLaunched(LaunchActivatedEventArgs args = null)
+        {
+            await Launch(args);
+        }
+
+        /// <summary>
+        /// The launch itself, awaitable so that a cold start by the search charm can finish it
+        /// before it searches.
+        /// </summary>
+        private async System.Threading.Tasks.Task Launch(LaunchActivatedEventArgs args)
         {
             if (args != null && !string.IsNullOrWhiteSpace(args.Arguments))
             {
@@ -248,6 +260,9 @@ namespace Eldelia
                     {
                     }
                 }
+
+                // A cold start by search loads the data and shows the main page first.
+                await Launch(null);
             }
 
             ((MainPage)(_RootFrame.Content)).searchEntered(args.QueryText.Trim(), true, false);

@@ -707,7 +707,7 @@ namespace Eldelia
                     // The info box is rebuilt in the same way as the art box above. The
                     // constructor is expected to set MyData.MyInfoBox, which the next lines
                     // position and add to the map.
-                    Infobox myInfoBox = new Infobox(MyData.MyInfoBox._MyWorkOfArt, false, false);
+                    Infobox myInfoBox = new Infobox(MyData.MyArtBox._MyWorkOfArt, false, false);
 
                     Location loc = new Location(MyData.MyArtBox._MyWorkOfArt.Gallery.Lat, MyData.MyArtBox._MyWorkOfArt.Gallery.Long);
                     MapLayer.SetPosition(MyData.MyInfoBox, loc);
@@ -723,7 +723,7 @@ namespace Eldelia
                 {
                     this.myMap.Children.Remove(MyData.MyInfoBox);
 
-                    Infobox myInfoBox = new Infobox(MyData.MyInfoBox._MyWorkOfArt, false, false);
+                    Infobox myInfoBox = new Infobox(MyData.MyArtBox._MyWorkOfArt, false, false);
 
                     Location loc = new Location(MyData.MyArtBox._MyWorkOfArt.Gallery.Lat, MyData.MyArtBox._MyWorkOfArt.Gallery.Long);
                     MapLayer.SetPosition(MyData.MyInfoBox, loc);

@@ -20,6 +20,10 @@ namespace Eldelia
         public Minimap()
         {
             this.InitializeComponent();
+
+            // The inset opens in the state the user last left it in.
+            if (!Iso.ShowMM)
+                HideNow();
         }
 
         private bool Animating = false;
@@ -101,12 +105,12 @@ namespace Eldelia
 
                 // PIN
                 bool hasPin = false;
-                // Every child except a Custompin3 is removed on each call, so the view outline
-                // from the previous call is cleared before a new one is added. Stepping i back
-                // after RemoveAt keeps the next child from being skipped.
+                // Every child except the Custompin4 user pin is removed on each call, so the view
+                // outline from the previous call is cleared before a new one is added. Stepping i
+                // back after RemoveAt keeps the next child from being skipped.
                 for (int i = 0; i < myActualMM.Children.Count(); i++)
                 {
-                    if (myActualMM.Children[i] is Custompin3)
+                    if (myActualMM.Children[i] is Custompin4)
                     {
                         hasPin = true;
                         continue;
@@ -118,8 +122,7 @@ namespace Eldelia
                     }
                 }
 
-                // A Custompin4 is added here, but the loop above only keeps Custompin3 children,
-                // so this pin is removed again on the next call and re-added.
+                // The user pin is added once; the loop above keeps it on later calls.
                 if (hasPin == false)
                 {
                     if (Iso.UserLocation != null)

@@ -756,6 +756,7 @@ namespace Eldelia
 
             if (IsInternet)
             {
+                await LogGeneral();
 
 
                 // Once SpecialDayOverride is set, this branch is skipped on later starts. The
