@@ -77,8 +77,8 @@ namespace Eldelia
         public Uri _GalleryURI;
 
         /// <summary>
-        /// A button that lives outside this control. It is found in imgGhost_Opened and stays null
-        /// until the image has opened.
+        /// The inner button of the lock or live page that the constructor places in column 2. It
+        /// stays disabled until imgGhost_Opened enables it.
         /// </summary>
         Button ThisOne;
 
@@ -172,6 +172,54 @@ namespace Eldelia
             ToolTipService.SetToolTip(btnWikiArtist, "Wikipedia Preview of Art & Artist");
             ToolTipService.SetToolTip(btnGallery, myWorkOfArt.Dimensions);
 
+            // Every star carries myStar_Tapped and lives in column 4, where the swaps below trade
+            // one for another. The one for the current mode and favourite state starts there,
+            // disabled until imgGhost_Opened enables it.
+            foreach (Page myStar in new Page[] { _MyStarPlus, _MyStarMinus, _MyStarPlusYellow, _MyStarMinusYellow, _MyStarPlusGreen, _MyStarMinusGreen, _MyStarPlusCyan, _MyStarMinusCyan })
+            {
+                myStar.Tapped += myStar_Tapped;
+                Grid.SetColumn(myStar, 4);
+            }
+
+            switch (MyData.HighContrastValue)
+            {
+                case 0:
+                case 4:
+                    myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinus : _MyStarPlus);
+                    break;
+                case 1:
+                    myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinusYellow : _MyStarPlusYellow);
+                    break;
+                case 2:
+                    myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinusGreen : _MyStarPlusGreen);
+                    break;
+                case 3:
+                    myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinusCyan : _MyStarPlusCyan);
+                    break;
+            }
+
+            DisableButton(_MyWorkOfArt.IsFav(), true);
+
+            // LiveTile.Refresh(RefreshType.Begin) sets the lock screen when it is switched on and
+            // always the live tile, which Windows 11 lacks. So, as Settings words the same refresh,
+            // the button is the lock one on Windows 11 or with the lock screen on, and the live
+            // one otherwise. It goes in column 2, the free one.
+            if (MyData.IsWindows11 || Iso.LockScreenOn)
+            {
+                myButtonGrid.Children.Add(_MyLock);
+                Grid.SetColumn(_MyLock, 2);
+                ThisOne = _MyLock.THISBUTTON();
+            }
+            else
+            {
+                myButtonGrid.Children.Add(_MyLive);
+                Grid.SetColumn(_MyLive, 2);
+                ThisOne = _MyLive.THISBUTTON();
+            }
+
+            ThisOne.IsEnabled = false;
+            ThisOne.Tapped += btnBuyPrint_Tapped;
+
             fillArtbox();
 
             if (btnGallery.IsEnabled)
@@ -253,8 +301,8 @@ namespace Eldelia
 
         /// <summary>
         /// Sizes the image frame to fit the screen while keeping the artwork's proportions, then
-        /// starts loading the large image. AspectRatio is used as height over width (height = width
-        /// * ratio).
+        /// starts loading the large image and fills the header texts. AspectRatio is used as height
+        /// over width (height = width * ratio).
         /// </summary>
         async void fillArtbox()
         {
@@ -331,6 +379,89 @@ namespace Eldelia
             panelArtists.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
             txtGallery.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
             panelPlaces.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
+
+            txtName.Text = _MyWorkOfArt.Title2;
+
+            // As in the info box: one artist by display name, two as "A & B" with the second name
+            // tappable through txtArtist's handlers, three or more as "A et al.", then the
+            // disputed mark and the year as plain text.
+            txtArtist.Text = _MyWorkOfArt.Artists.Count == 1 ? _MyWorkOfArt.Artists[0].DisplayName : _MyWorkOfArt.Artists[0].CriticalName;
+
+            if (_MyWorkOfArt.Artists.Count == 2)
+            {
+                panelArtists.Children.Add(new TextBlock { Text = " & ", Foreground = txtArtist.Foreground, FontSize = txtArtist.FontSize });
+
+                TextBlock myTB = new TextBlock { Text = _MyWorkOfArt.Artists[1].CriticalName, Foreground = txtArtist.Foreground, FontSize = txtArtist.FontSize };
+                myTB.Tapped += txtArtist_Tapped;
+                myTB.PointerEntered += showHandGray;
+                myTB.PointerExited += showArrowWhite;
+                myTB.PointerPressed += pressed;
+                myTB.PointerCaptureLost += showHandGray;
+                panelArtists.Children.Add(myTB);
+            }
+
+            panelArtists.Children.Add(new TextBlock { Text = (_MyWorkOfArt.Artists.Count > 2 ? " et al." : string.Empty) + (_MyWorkOfArt.IsDisputed ? " (?)" : string.Empty) + ", " + _MyWorkOfArt.Year, Foreground = txtArtist.Foreground, FontSize = txtArtist.FontSize });
+
+            _GalleryName = _MyWorkOfArt.Gallery.Name;
+
+            if (_MyWorkOfArt.Gallery.IsKnownLocation)
+            {
+                // The places follow the info box. The fields keep the full names for searching,
+                // while the texts may be shortened: "USA", a state code, "LPR" or "DPR".
+                txtGallery.Text = _MyWorkOfArt.Gallery.TrimmedName;
+                txtCity.Text = _MyWorkOfArt.Gallery.City.TrimmedName;
+
+                _CityName = _MyWorkOfArt.Gallery.City.Name;
+                _CountryName = _MyWorkOfArt.Gallery.City.Country.Name;
+
+                txtCountry.Text = _CountryName.ToLower() == "united states" ? "USA" : _CountryName;
+
+                if (txtCity.Text == "Luhansk" && MyData.Market == "ru-RU")
+                {
+                    txtCountry.Text = "LPR";
+                }
+
+                if (txtCity.Text == "Donetsk" && MyData.Market == "ru-RU")
+                {
+                    txtCountry.Text = "DPR";
+                }
+
+                // The state is shown, as its code, only for United States cities other than New
+                // York City.
+                if (_MyWorkOfArt.Gallery.City.SubdivisionCode == null || txtCountry.Text != "USA" || txtCity.Text == "New York City")
+                {
+                    txtComma1.Visibility = txtState.Visibility = Visibility.Collapsed;
+                }
+                else
+                {
+                    txtState.Text = _MyWorkOfArt.Gallery.City.SubdivisionCode;
+                    _StateName = _MyWorkOfArt.Gallery.City.Subdivision;
+                }
+
+                if (txtCountry.Text == "USA")
+                {
+                    txtComma2.Visibility = txtCountry.Visibility = Visibility.Collapsed;
+                }
+
+                if (txtCity.Text == "Singapore City")
+                {
+                    txtCity.Text = "Singapore";
+                    txtComma2.Visibility = txtCountry.Visibility = Visibility.Collapsed;
+                }
+            }
+            else
+            {
+                // A gallery with no known location has no city. Its name gives the reason in
+                // brackets, as in "Destroyed (Nonextant)", and the bracketed part takes the city's
+                // place as one of the placeholders the handlers neither highlight nor search. A
+                // name without brackets, such as "Digital Artwork", gets "Location Unknown".
+                string[] _Parts = _MyWorkOfArt.Gallery.Name.Split('(');
+
+                txtGallery.Text = _Parts[0].Trim();
+                txtCity.Text = _Parts.Length > 1 ? _Parts[1].TrimEnd(')') : "Location Unknown";
+
+                txtComma1.Visibility = txtState.Visibility = txtComma2.Visibility = txtCountry.Visibility = Visibility.Collapsed;
+            }
         }
 
         void setImageSourceName()
@@ -522,6 +653,11 @@ namespace Eldelia
                 }
 
                 DisableButton(true, false);
+
+                if (Iso.ShowToastNotifications)
+                {
+                    ShowToastNotification();
+                }
             }
             else
             {
@@ -623,6 +759,11 @@ namespace Eldelia
             }
 
             DisableButton(false, false);
+
+            if (Iso.ShowToastNotifications)
+            {
+                ShowToastNotification();
+            }
         }
 
         /// <summary>
@@ -799,10 +940,6 @@ namespace Eldelia
             
             myBorder.BorderBrush = MyData.BlackBrush;
 
-            // Requires the parent to be a StackPanel laid out as first child Grid, its third child
-            // Grid, that Grid's first child StackPanel, and that StackPanel's fourth child a
-            // Button. Any other layout throws here.
-            ThisOne = (((((StackPanel)this.Parent).Children[0] as Grid).Children[2] as Grid).Children[0] as StackPanel).Children[3] as Button;
             ThisOne.IsEnabled = true;
 
             btnGallery.IsEnabled = true;
@@ -1077,7 +1214,7 @@ namespace Eldelia
         async void btnBuyPrint_Tapped(object sender, TappedRoutedEventArgs e)
         {
             // The button stays disabled while the live tile refreshes, so a second refresh cannot
-            // start on top of the first. ThisOne is null until the image has opened.
+            // start on top of the first. ThisOne is enabled only once the image has opened.
             ThisOne.IsEnabled = false;
 
             await LiveTile.Refresh(RefreshType.Begin, _MyWorkOfArt.ID);

@@ -251,7 +251,7 @@ namespace Eldelia
                 // Invariant culture makes sure the coordinates use a dot as the decimal separator.
                 // For example, 52.37 would otherwise become "52,37" in some locales, which adds a
                 // stray comma to the path.
-                WebRequest wr = WebRequest.Create("http://dev.virtualearth.net/REST/v1/Locations/" + latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture) + "?key=" + MyData.RevKey);
+                WebRequest wr = WebRequest.Create("http://dev.virtualearth.net/REST/v1/Locations/" + latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture) + "?o=xml&key=" + MyData.RevKey);
                 WebResponse myResponse = await wr.GetResponseAsync();
                 StreamReader sr = new StreamReader(myResponse.GetResponseStream());
                 string result = sr.ReadToEnd();
