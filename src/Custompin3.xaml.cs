@@ -5,7 +5,7 @@ namespace Eldelia
 {
     /// <summary>
     /// The "pulser" that marks the user's location on the main map (MainPage.showPulser). At most one is on
-    /// the map; Minimap keeps children of this type when it clears its own map.
+    /// the map.
     /// </summary>
     public sealed partial class Custompin3 : UserControl
     {
