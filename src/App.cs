@@ -132,7 +132,8 @@ namespace Eldelia
                 await MyData.LoadData();
             }
 
-            //setup contrast resource files
+            //setup contrast resource files, once: a later launch finds them pruned already
+            if (MyData.IsLoaded == false)
             switch (MyData.HighContrastValue)
             {
                 case 0:
