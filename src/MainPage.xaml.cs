@@ -54,7 +54,6 @@ namespace Eldelia
 
             MyData.MyMainPage = this;
             _PreviousSearches = new List<String>();
-            _AllMyPins = new List<Custompin>();
             _MyWeasel = new Weasel();
             _MyNamePlate = new NamePlate();
             MyScreenSaver = new Slideshow();
