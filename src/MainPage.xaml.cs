@@ -29,7 +29,7 @@ namespace Eldelia
         private bool _IsInternet = false;
         public bool _Defer = false;
         public bool _IsLandscapeTrue;
-        public string _MyQuery;
+        public string _MyQuery = string.Empty;
         public int _NumberWorksOfArt;
         public int _NumberGalleryStrips;
         public List<GalleryStrip> _GalleryStrips;

@@ -105,12 +105,12 @@ namespace Eldelia
 
                 // PIN
                 bool hasPin = false;
-                // Every child except the Custompin4 user pin is removed on each call, so the view
-                // outline from the previous call is cleared before a new one is added. Stepping i
-                // back after RemoveAt keeps the next child from being skipped.
+                // Every child except a Custompin3 is removed on each call, so the view outline
+                // from the previous call is cleared before a new one is added. Stepping i back
+                // after RemoveAt keeps the next child from being skipped.
                 for (int i = 0; i < myActualMM.Children.Count(); i++)
                 {
-                    if (myActualMM.Children[i] is Custompin4)
+                    if (myActualMM.Children[i] is Custompin3)
                     {
                         hasPin = true;
                         continue;
@@ -122,7 +122,8 @@ namespace Eldelia
                     }
                 }
 
-                // The user pin is added once; the loop above keeps it on later calls.
+                // A Custompin4 is added here, but the loop above only keeps Custompin3 children,
+                // so this pin is removed again on the next call and re-added.
                 if (hasPin == false)
                 {
                     if (Iso.UserLocation != null)
