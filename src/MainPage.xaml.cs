@@ -60,7 +60,7 @@ namespace Eldelia
 
             this.GotFocus += MainPage_GotFocus;
             ApplicationData.Current.DataChanged += Current_DataChanged;
-            NetworkInformation.NetworkStatusChanged += NetworkInformation_NetworkStatusChanged;
+            NetworkInformation.NetworkStatusChanged += s => { var ignored = Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () => NetworkInformation_NetworkStatusChanged(s)); };
             NetworkInformation_NetworkStatusChanged();
         }
         #region "Why so Seiro"
@@ -109,7 +109,7 @@ namespace Eldelia
         {
             try
             {
-                await Windows.UI.Core.CoreWindow.GetForCurrentThread().Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal,
+                await Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal,
                                                  () => changeHere());
             }
             catch { }

@@ -792,7 +792,7 @@ namespace Eldelia {
 		private async void DownFavs() {
 			string result = string.Empty;
 			try {
-				CloudBlockBlob blob = new CloudBlockBlob(new Uri("https://favorites-storage.example/myfavs/myfavs.txt"));
+				CloudBlockBlob blob = MyData.BlobClient.GetContainerReference("myfavs").GetBlockBlobReference("myfavs.txt");
 				result = await blob.DownloadTextAsync();
 			} catch { }
 			// Favourites are stored as work numbers joined by "*"; a failed download leaves result
