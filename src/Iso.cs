@@ -496,7 +496,7 @@ namespace Eldelia
             }
         }
 
-        public static DateTime LastRefresh { set { L_Settings.Values[L_Key.BeginTime.ToString()] = value.ToString(CultureInfo.InvariantCulture); } }
+        public static DateTime LastRefresh { get { return DateTime.Parse((String)L_Get(L_Key.BeginTime), CultureInfo.InvariantCulture); } set { L_Settings.Values[L_Key.BeginTime.ToString()] = value.ToString(CultureInfo.InvariantCulture); } }
 
         public static List<Int32> TileImageIDs
         {
