@@ -102,6 +102,13 @@ namespace Eldelia
                     myGeos.Add(new GeoC(list0[i], list1[i]));
                 return new HomeRange(myGeos, myTimeStamp, myDaysElapsed);
             }
+            set
+            {
+                L_Settings.Values[L_Key.HomeLocationLat.ToString()] = String.Join("*", value.Last40Locations.Select(x => x.Latitude.ToString(CultureInfo.InvariantCulture)));
+                L_Settings.Values[L_Key.HomeLocationLong.ToString()] = String.Join("*", value.Last40Locations.Select(x => x.Longitude.ToString(CultureInfo.InvariantCulture)));
+                L_Settings.Values[L_Key.HomeLocationTimeStamp.ToString()] = value.TimeStamp;
+                L_Settings.Values[L_Key.HomeLocationDaysElapsed.ToString()] = value.DaysStored;
+            }
         }
 
         public static bool AprilFoolsDay

@@ -84,6 +84,10 @@ namespace Eldelia
                 if (geoposition != null)
                 {
                     Iso.UserLocation = new double[] { geoposition.Coordinate.Point.Position.Latitude, geoposition.Coordinate.Point.Position.Longitude };
+                    // The first position becomes home; later ones set trip mode when more than 29 km from it.
+                    GeoC here = new GeoC(Iso.UserLocation[0], Iso.UserLocation[1]);
+                    if (Iso.HomeRange == null) Iso.HomeRange = new HomeRange(here);
+                    else Iso.OnTrip = Iso.HomeRange.OutsideLocation(here);
                 }
                 else
                 {
