@@ -134,39 +134,41 @@ namespace Eldelia
 
             //setup contrast resource files, once: a later launch finds them pruned already
             if (MyData.IsLoaded == false)
-            switch (MyData.HighContrastValue)
             {
-                case 0:
-                    Resources.MergedDictionaries.RemoveAt(2);
-                    Resources.MergedDictionaries.RemoveAt(2);
-                    Resources.MergedDictionaries.RemoveAt(2);
-                    Resources.MergedDictionaries.RemoveAt(2);
-                    break;
-                case 1:
-                    Resources.MergedDictionaries.RemoveAt(3);
-                    Resources.MergedDictionaries.RemoveAt(3);
-                    Resources.MergedDictionaries.RemoveAt(3);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                   break;
-                case 2:
-                    Resources.MergedDictionaries.RemoveAt(4);
-                    Resources.MergedDictionaries.RemoveAt(4);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                   break;
-                case 3:
-                    Resources.MergedDictionaries.RemoveAt(5);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                     break;
-                case 4:
-                    Resources.MergedDictionaries.RemoveAt(1);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                    Resources.MergedDictionaries.RemoveAt(1);
-                    Resources.MergedDictionaries.RemoveAt(1);
+                switch (MyData.HighContrastValue)
+                {
+                    case 0:
+                        Resources.MergedDictionaries.RemoveAt(2);
+                        Resources.MergedDictionaries.RemoveAt(2);
+                        Resources.MergedDictionaries.RemoveAt(2);
+                        Resources.MergedDictionaries.RemoveAt(2);
+                        break;
+                    case 1:
+                        Resources.MergedDictionaries.RemoveAt(3);
+                        Resources.MergedDictionaries.RemoveAt(3);
+                        Resources.MergedDictionaries.RemoveAt(3);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                       break;
+                    case 2:
+                        Resources.MergedDictionaries.RemoveAt(4);
+                        Resources.MergedDictionaries.RemoveAt(4);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                       break;
+                    case 3:
+                        Resources.MergedDictionaries.RemoveAt(5);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                         break;
+                    case 4:
+                        Resources.MergedDictionaries.RemoveAt(1);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                        Resources.MergedDictionaries.RemoveAt(1);
+                        Resources.MergedDictionaries.RemoveAt(1);
 
-                     break;
+                         break;
+                }
             }
 
             Frame rootFrame = Window.Current.Content as Frame;

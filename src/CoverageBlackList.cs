@@ -7,8 +7,8 @@ namespace Eldelia
     partial class CoverageBlackList
     {
         /// <summary>
-        /// Sixteen sets keyed by coverage level (50, 60, 70, 80) and screen shape; each field
-        /// starts null until assigned, so readers must null-check before calling Contains.
+        /// Sixteen sets keyed by coverage level (50, 60, 70, 80) and screen shape; the constructor
+        /// (CoverageBlackList.Data.cs) fills each one.
         /// </summary>
         public HashSet<int> Images_50_16x9;
         public HashSet<int> Images_60_16x9;

@@ -966,7 +966,6 @@ namespace Eldelia
         private void populateTaskpane()
         {
             MyData.Zebra = new Dictionary<int, ArtStrip>();
-            this._AllMyPins = new List<Custompin>();
 
             string myQueryClipped = MyData.ReplaceDiacritics(MyData.Clean(this._MyQuery));
             int i = 0;
@@ -985,7 +984,6 @@ namespace Eldelia
                     this.myMap.Children.Add(myPin);
                     MapLayer.SetPosition(myPin, loc);
 
-                    this._AllMyPins.Add(myPin);
                     this._MyLocCol.Add(loc);
                 }
 
@@ -1013,12 +1011,10 @@ namespace Eldelia
         /// </summary>
         public Custompin bringPinToFront(Custompin myPin, bool select, bool toFront)
         {
-            if (myPin == null) return null;
-
             if (select)
                 MyData.MySelectedPin = myPin;
 
-            if (toFront && this.myMap.Children.Contains(myPin))
+            if (toFront)
             {
                 this.myMap.Children.Remove(myPin);
                 this.myMap.Children.Add(myPin);

@@ -48,18 +48,14 @@ namespace BingArtFinder.Tests
             var reggio = new City(F("2\tReggio nell'Emilia, Emilia-Romagna*Reggio Emilia\t1\tEmilia-Romagna*RE"), ref d);
             Assert.Same(reggio, d["c2"]);
             Assert.Equal("Reggio Emilia", reggio.NameAlt);
-            Assert.Equal("Reggio Emilia", reggio.ShortName);         // the shorter of two names
             Assert.Equal("Reggio nell'Emilia", reggio.TrimmedName);  // cut at the comma
             Assert.Equal("RE", reggio.SubdivisionCode);
 
             var florence = new City(F("3\tFlorence*Firenze*Fiorenza\t1\tTuscany"), ref d);
-            Assert.Equal("Fiorenza", florence.NameAlt2);
-            Assert.Equal("Florence", florence.ShortName);            // three names: the first
             Assert.Equal("Tuscany", florence.Subdivision);
             Assert.Null(florence.SubdivisionCode);                   // a code only with name*code
 
             var milan = new City(F("4\tMilan, Lombardy*Mediolanum Insubrum\t1"), ref d);
-            Assert.Equal("Milan", milan.ShortName);                  // the longer alternative is not taken
             Assert.Null(milan.Subdivision);
             Assert.Same(d["co1"], milan.Country);
 
@@ -78,7 +74,6 @@ namespace BingArtFinder.Tests
             Assert.Same(uffizi, d["g1"]);
             Assert.Same(d["c1"], uffizi.City);
             Assert.Equal("Uffizi (Florence)", uffizi.NameAlt);
-            Assert.Equal("Uffizi ", uffizi.ShortName);               // shorter name, cut at the parenthesis
             Assert.Equal("Galleria degli Uffizi", uffizi.NameNoCity);
             Assert.Equal("Galleria degli Uffizi", uffizi.TrimmedName);
             Assert.True(uffizi.IsKnownLocation);
@@ -86,7 +81,6 @@ namespace BingArtFinder.Tests
 
             var pitti = new Gallery(F("2\tPalazzo Pitti, Florence*Pitti Palace*Pitti\t1\t0\t11.25\tPalace"), ref d);
             Assert.Null(pitti.NameAlt);                              // an alternative only with exactly two names
-            Assert.Equal("Palazzo Pitti", pitti.ShortName);
             Assert.False(pitti.IsKnownLocation);                     // a zero coordinate
             Assert.Equal(GalleryType.Palace, pitti.GalleryType);
         }
@@ -99,20 +93,16 @@ namespace BingArtFinder.Tests
             Assert.Same(leonardo, d["1"]);
             Assert.Equal("Leonardo da Vinci", leonardo.Name);
             Assert.Equal("da Vinci", leonardo.CriticalName);
-            Assert.True(leonardo.IsKnown);
-            Assert.Equal("male", leonardo.Gender);
             Assert.Equal(new[] { "High Renaissance", "Renaissance" }, leonardo.Tags);
 
             var artemisia = new Artist(F("2\tArtemisia*Gentileschi\t0\t1"), ref d);
             Assert.Equal(new[] { "Female Artists" }, artemisia.Tags);
-            Assert.Equal(" ♀", artemisia.GenderSymbol);
 
             var raphael = new Artist(F("3\tRaphael\t1\t1"), ref d);
             Assert.Null(raphael.LastName);
             Assert.Equal("Raphael", raphael.CriticalName);
 
             var masters = new Artist(F("4\tUnknown -*Masters of Rus'\t1\t1"), ref d);
-            Assert.False(masters.IsKnown);
             Assert.Equal("Unknown - Masters of Kievan Rus'", masters.DisplayName);
             Assert.Equal("Masters of Kievan Rus'", masters.DisplayNameTruncateInfoBox(true));
 

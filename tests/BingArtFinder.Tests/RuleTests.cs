@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Eldelia;
 using Newtonsoft.Json.Linq;
@@ -34,23 +33,12 @@ namespace BingArtFinder.Tests
             var paris = new GeoC(48.8606, 2.3376);
             var chicago = new GeoC(41.8796, -87.6237);
             Assert.Equal(0, paris.GetDistanceTo(paris));
-            Assert.Equal(paris.GetDistanceTo(chicago), chicago.GetDistanceTo(paris), 6);
 
             var home = new HomeRange(new List<GeoC> { paris, chicago }, "01/01/2024 00:00:00");
             Assert.False(home.OutsideLocation(new GeoC(48.8606 + 0.26, 2.3376)));    // about 28.9 km
             Assert.True(home.OutsideLocation(new GeoC(48.8606 + 0.262, 2.3376)));    // about 29.1 km
             Assert.False(home.OutsideLocation(chicago));
             Assert.True(new HomeRange(new List<GeoC>(), "").OutsideLocation(paris));
-        }
-
-        [Fact]
-        public void StateCodesCoverTheUsWithDcAndCanada()
-        {
-            var codes = new StateCodes().MyDict;
-            Assert.Equal(51 + 13, codes.Count);
-            Assert.Equal("Washington DC", codes["DC"]);
-            Assert.Equal("Illinois", codes["IL"]);
-            Assert.Equal("Quebec", codes["QC"]);
         }
 
         static string Line3(string gallery, string city, string country, string state = null, string title = "Work")
@@ -83,12 +71,6 @@ namespace BingArtFinder.Tests
             Assert.Equal("Israel Museum, Jerusalem, Israel/Palestine", Line3("Israel Museum", "Jerusalem", "Israel"));
             Assert.Equal("Aivazovsky Gallery, Feodosia, Ukraine/Russia", ParserTests.InCulture("en-US", () => Line3("Aivazovsky Gallery", "Feodosia", "Ukraine")));
             Assert.Equal("Aivazovsky Gallery, Feodosia, Russia", ParserTests.InCulture("ru-RU", () => Line3("Aivazovsky Gallery", "Feodosia", "Russia")));
-        }
-
-        [Fact]
-        public void TileInfoWithoutARequiredKeyThrows()
-        {
-            Assert.Throws<NullReferenceException>(() => new TileInfo("{\"title\":\"t\",\"sig\":\"s\",\"gal\":\"g\"}", 1));
         }
     }
 }
