@@ -15,20 +15,21 @@ namespace Eldelia
     /// </summary>
     class WhiteList
     {
-        public HashSet<int> Images0 = new HashSet<int>() { 2, 5, 8, 12, 15 };
-        public HashSet<int> Images0_blur = new HashSet<int>() { 1, 4, 9, 10 };
-        public HashSet<int> Images1 = new HashSet<int>() { 13, 16 };
-        public HashSet<int> Images1_blur = new HashSet<int>() { 3, 6, 7 };
+        public HashSet<int> Images0 = new HashSet<int>() { 2, 5, 8, 12, 15, 22 };
+        public HashSet<int> Images0_blur = new HashSet<int>() { 1, 4, 9, 10, 25 };
+        public HashSet<int> Images1 = new HashSet<int>() { 13, 16, 19, 21, 23 };
+        public HashSet<int> Images1_blur = new HashSet<int>() { 3, 6, 7, 26 };
         /// <summary>
-        /// Both tier 2 works (The Child's Bath, Kateryna) are upright, so only the blur set
-        /// has members.
+        /// The Child's Bath and Kateryna are upright, so they are in the blur set; the Sarcophagus
+        /// of the Muses and the Migration Series panel are wide.
         /// </summary>
-        public HashSet<int> Images2 = new HashSet<int>();
+        public HashSet<int> Images2 = new HashSet<int>() { 18, 24 };
         public HashSet<int> Images2_blur = new HashSet<int>() { 11, 14 };
         /// <summary>
-        /// The only work of tier 3 or 4 (Self-Portrait as the Apostle Paul) is upright.
+        /// Of the works of tier 3 or 4, Pochaiv Monastery from the South is wide and
+        /// Self-Portrait as the Apostle Paul is upright.
         /// </summary>
-        public HashSet<int> Images34 = new HashSet<int>();
+        public HashSet<int> Images34 = new HashSet<int>() { 20 };
         public HashSet<int> Images34_blur = new HashSet<int>() { 17 };
 
         /// <summary>
@@ -40,17 +41,20 @@ namespace Eldelia
         /// </summary>
         public HashSet<int> ViolentImages = new HashSet<int>() { 2, 6 };
         /// <summary>
-        /// Photo filter: works whose image is a photograph of an object, here the statue.
+        /// Photo filter: works whose image is a photograph of an object, here the statue and the
+        /// sarcophagus.
         /// </summary>
-        public HashSet<int> PhotoImages = new HashSet<int>() { 4 };
+        public HashSet<int> PhotoImages = new HashSet<int>() { 4, 18 };
         /// <summary>
-        /// Religion filter: Judith, Madonna della Seggiola, The Last Supper, the Apostle Paul.
+        /// Religion filter: Judith, Madonna della Seggiola, The Last Supper, the Apostle Paul, the
+        /// Feast in the House of Simon the Pharisee.
         /// </summary>
-        public HashSet<int> ReligiousImages = new HashSet<int>() { 6, 7, 8, 17 };
+        public HashSet<int> ReligiousImages = new HashSet<int>() { 6, 7, 8, 17, 21 };
         /// <summary>
-        /// Portrait filter: Mona Lisa, The Night Watch, The Jewish Bride, the Apostle Paul.
+        /// Portrait filter: Mona Lisa, The Night Watch, The Jewish Bride, the Apostle Paul, Homage
+        /// to Cézanne, Van Gogh's Self-Portrait.
         /// </summary>
-        public HashSet<int> PortraitImages = new HashSet<int>() { 1, 9, 16, 17 };
+        public HashSet<int> PortraitImages = new HashSet<int>() { 1, 9, 16, 17, 23, 26 };
         /// <summary>
         /// Low resolution filter: no work of the catalogue has a low-quality image.
         /// </summary>

@@ -100,6 +100,16 @@ namespace BingArtFinder.Tests
         }
 
         [Fact]
+        public void EveryGalleryHoldsAWorkThatACustomSourceKeeps()
+        {
+            // The options keep only MyData.WhiteListImages() of a search's results, and accept
+            // them when a work passes the default filters (nudity and violence).
+            var kept = MyData.WhiteListImages().Except(new WhiteList().NudeImages).Except(new WhiteList().ViolentImages).ToList();
+            Assert.All(Rows("Galleries.txt").Select(Fields), g =>
+                Assert.True(Works.Values.Any(f => f[4] == g[0] && kept.Contains(int.Parse(f[0]))), "gallery " + g[0]));
+        }
+
+        [Fact]
         public void DataHoldersReferOnlyToWorksOfTheCatalogue()
         {
             var galleries = Rows("Galleries.txt").Select(Fields).ToList();
