@@ -416,7 +416,7 @@ namespace Eldelia {
 					currentString = (_Synonyms.ContainsKey(currentString) ? _Synonyms[currentString] : currentString);
 					currentSearchType = SearchType.Nothing;
 					if (currentString == "iranian miniature") currentString = "persian miniature";
-					if (currentString == "pre-christian roman") currentString = "ancient roman";
+					if (currentString == "pre christian roman") currentString = "ancient roman";
 					getSearchType(ref currentString, currentString, 1, ref currentSearchType);
 					if (currentSearchType != SearchType.Nothing) {
 						newCurrentSearchType = currentSearchType;
@@ -585,6 +585,7 @@ namespace Eldelia {
 						switch (myChecks[j]) {
 						case SearchType.Art: stringsToCheck.Add(woa.Title); stringsToCheck.Add(woa.TitleAlt); break;
 						case SearchType.Artist: foreach (Artist artist in woa.Artists) stringsToCheck.Add(artist.Name); break;
+						case SearchType.Gender: foreach (Artist artist in woa.Artists) stringsToCheck.Add(artist.Gender); break;
 						case SearchType.ArtistLastName: foreach (Artist artist in woa.Artists) stringsToCheck.Add(artist.LastName); break;
 						case SearchType.Nationality:
 							foreach (Artist artist in woa.Artists) {
