@@ -55,8 +55,7 @@ namespace Eldelia
                 myArtData.Add(this._ID.ToString(), this);
 
                 // A countries field of "0" means none, leaving _Countries null; DisplayName and
-                // DisplayNameTruncateInfoBox read _Countries[0] and so need at least one linked
-                // country.
+                // DisplayNameTruncateInfoBox then treat the artist as not ancient.
                 if (iSegments[3] != "0")
                 {
                     string[] countries = MyData.Split(iSegments[3],'*');
@@ -122,7 +121,7 @@ namespace Eldelia
                 outText = outText.TrimEnd();
 
                 //for antiquity cultures, leave them off
-                if (_Countries[0].AncientCivilization)
+                if (_Countries != null && _Countries[0].AncientCivilization)
                 {
                     outText = outText.Replace("Unknown -", string.Empty).Replace("Masons & Artisans", string.Empty).Trim();
                 }
@@ -154,10 +153,11 @@ namespace Eldelia
                 {
                     outText += _Name[i] + " ";
                 }
+                outText = outText.TrimEnd();
             }
 
             //for antiquity cultures, leave them off
-            if (_Countries[0].AncientCivilization || natMatch)
+            if ((_Countries != null && _Countries[0].AncientCivilization) || natMatch)
             {
                 outText = outText.Replace("Unknown -", string.Empty).Replace("Masons & Artisans", string.Empty).Replace("Architects & Builders", string.Empty).Trim();
             }

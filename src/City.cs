@@ -55,12 +55,12 @@ namespace Eldelia
         /// differ from the stored country; each call builds a new object.
         /// </summary>
         public Country Country { get {
-            if (Name.Equals("Jerusalem")) return new Country("Israel/Palestine", "Israeli");
+            if (Name.Equals("Jerusalem")) return new Country("Israel/Palestine", "Israeli", _Country);
             else if (Subdivision == "Crimea")
             {
                 string market = MyData.Market;
                 if (market == "ru-RU") return _Country;
-                else return new Country("Ukraine/Russia","Ukrainian");
+                else return new Country("Ukraine/Russia","Ukrainian", _Country);
             }
             else return _Country;
         } }

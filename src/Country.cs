@@ -33,13 +33,15 @@ namespace Eldelia
 
         }
         /// <summary>
-        /// Unregistered country built on the fly, with the continent always Europe, no region and a
-        /// zero ID.
+        /// Unregistered country built on the fly, with a zero ID. It takes the continent, region
+        /// and ancient flag of the given country, or else Europe, no region and not ancient.
         /// </summary>
-        public Country(string name, string nationality)
+        public Country(string name, string nationality, Country like = null)
         {
             this._Name =new string[] { name, nationality };
-            this._Continent = new string[] { "Europe", "European" };
+            this._Continent = like == null ? new string[] { "Europe", "European" } : like._Continent;
+            this._Region = like == null ? null : like._Region;
+            this._AncientCivilization = like != null && like._AncientCivilization;
           }
 
         public string Name { get { return this._Name[0]; } }

@@ -104,11 +104,6 @@ namespace Eldelia
                     break;
             }
 
-            // A copy request reuses the given id instead of picking a new one. An id of 0 or less
-            // means "choose next".
-            int iD = copyImageID > 0 ? copyImageID : await GetNextImageID();
-
-
             MyData.lpLockScreen_IsEnabled = false;
             MyData.lpLiveTile_IsEnabled = false;
             MyData.myToggle_IsEnabled = false;
@@ -123,6 +118,10 @@ namespace Eldelia
                 MyData.myProgressBar_IsVisible = false;
                 return false;
             }
+
+            // A copy request reuses the given id instead of picking a new one. An id of 0 or less
+            // means "choose next".
+            int iD = copyImageID > 0 ? copyImageID : await GetNextImageID();
 
             MyData.NextRandomImageID = 0;
             MyData.NextFavImageID = 0;
@@ -176,8 +175,7 @@ namespace Eldelia
                     }
                 }
             }
-            // Cleanup runs even after a failed refresh. True is returned whenever this point is
-            // reached, so goodRefresh does not affect the return value.
+            // Cleanup runs even after a failed refresh, which is returned as false.
             await Iso.DeleteCrap();
 
             MyData.lpLockScreen_IsEnabled = true;
@@ -186,7 +184,7 @@ namespace Eldelia
             MyData.myProgressBar_IsVisible = false;
             MyData.TileBeingRefreshed = false;
             PeriodicTaskAgent.RegisterBackgroundTask();
-            return true;
+            return goodRefresh;
         }
 
         public static void ClearLiveTile()
@@ -533,16 +531,15 @@ namespace Eldelia
                     TileUpdateManager.CreateTileUpdaterForApplication().Update(new TileNotification(doc));
 
                 }
-                // If anything above throws, the controls stay disabled and the progress bar stays
-                // visible.
-                MyData.lpLockScreen_IsEnabled = true;
-                MyData.lpLiveTile_IsEnabled = true;
-                MyData.myToggle_IsEnabled = true;
-                MyData.myProgressBar_IsVisible = false;
             }
             catch
             {
             }
+            // The controls come back even when the tile info or an update above failed.
+            MyData.lpLockScreen_IsEnabled = true;
+            MyData.lpLiveTile_IsEnabled = true;
+            MyData.myToggle_IsEnabled = true;
+            MyData.myProgressBar_IsVisible = false;
 
         }
 
@@ -641,8 +638,8 @@ namespace Eldelia
 
                 WebRequest request = WebRequest.Create(sb.ToString());
 
-                WebResponse response = await request.GetResponseAsync();
-                var reader = new System.IO.StreamReader(response.GetResponseStream());
+                using WebResponse response = await request.GetResponseAsync();
+                using var reader = new System.IO.StreamReader(response.GetResponseStream());
                 var result = reader.ReadToEnd();
                 // The braces, quotes and "response:" prefix are stripped, leaving a bare value
                 // used as a lookup key. Any failure returns an empty string, which the caller

@@ -478,7 +478,7 @@ namespace Eldelia
         /// Drops commas, periods and apostrophes, turns both dash kinds into spaces, and
         /// lower-cases. For example "St. John's-Wood" becomes "st johns wood".
         /// </summary>
-        public static string Clean(string keyTerm) { return keyTerm.Replace(",", string.Empty).Replace(".", string.Empty).Replace("'", string.Empty).Replace("'", string.Empty).Replace("–", " ").Replace("-", " ").ToLower(); }
+        public static string Clean(string keyTerm) { return keyTerm.Replace(",", string.Empty).Replace(".", string.Empty).Replace("'", string.Empty).Replace("’", string.Empty).Replace("–", " ").Replace("-", " ").ToLower(); }
         public static string ReplaceDiacritics(string keyTerm)
         {
             foreach (var diacritic in Diacritics)
@@ -644,7 +644,7 @@ namespace Eldelia
             string searcht = myGallery.Name;
             if (myGallery.City != null && !searcht.ToLower().Contains(myGallery.City.Name.ToLower()))
                 searcht += ", " + myGallery.City.Name;
-            return new Uri("https://www.bing.com/search?q=" + searcht);
+            return new Uri("https://www.bing.com/search?q=" + Uri.EscapeDataString(searcht));
         }
 
 

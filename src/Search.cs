@@ -772,8 +772,8 @@ namespace Eldelia {
 		}
 
 		/// <summary>
-		/// async void, so the caller continues before the upload finishes. Failures are swallowed
-		/// and the success dialog is shown regardless.
+		/// async void, so the caller continues before the upload finishes. A failed upload shows
+		/// no success dialog.
 		/// </summary>
 		private async void UpFavs() {
 			Iso.ConsolidateFavs();
@@ -784,7 +784,7 @@ namespace Eldelia {
 				CloudBlobContainer blobContainer = blobClient.GetContainerReference("myfavs");
 				CloudBlockBlob blob = blobContainer.GetBlockBlobReference("myfavs.txt");
 				await blob.UploadTextAsync(str);
-			} catch { }
+			} catch { return; }
 			var dialog = new MessageDialog("Your favorites have been uploaded to Azure!", "Uploaded your Favorites");
 			dialog.Commands.Add(new UICommand("Close"));
 			await dialog.ShowAsync();
@@ -795,9 +795,9 @@ namespace Eldelia {
 			try {
 				CloudBlockBlob blob = MyData.BlobClient.GetContainerReference("myfavs").GetBlockBlobReference("myfavs.txt");
 				result = await blob.DownloadTextAsync();
-			} catch { }
-			// Favourites are stored as work numbers joined by "*"; a failed download leaves result
-			// empty, giving an empty list here.
+			} catch { return; }
+			// Favourites are stored as work numbers joined by "*"; a failed download keeps the
+			// stored favourites.
 			List<int> retVal = result.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
 			// An empty download is replaced by work 1, so the favourites lookup key never has an
 			// empty list.

@@ -70,8 +70,8 @@ namespace Eldelia
                 if (iSegments[8] != "0")
                 {
                     var dims = MyData.Split(iSegments[8], 'x');
-                    _Height = Convert.ToDouble(dims[0]);
-                    _Width = Convert.ToDouble(dims[1]);
+                    _Height = Convert.ToDouble(dims[0], CultureInfo.InvariantCulture);
+                    _Width = Convert.ToDouble(dims[1], CultureInfo.InvariantCulture);
                 }
 
                 // A trailing "??" on the main title marks a disputed attribution; it is stripped
@@ -183,7 +183,7 @@ namespace Eldelia
                 // to "St. ".
                 if (_Titles[0].ToLower().Contains(_Artists[0].CriticalName.ToLower()))
                 {
-                    return new Regex(", " + _Artists[0].CriticalName, RegexOptions.IgnoreCase).Replace(_Titles[0], String.Empty).Replace("Saint ", "St. ").Trim();
+                    return new Regex(", " + Regex.Escape(_Artists[0].CriticalName), RegexOptions.IgnoreCase).Replace(_Titles[0], String.Empty).Replace("Saint ", "St. ").Trim();
                 }
                 else
                 {

@@ -109,7 +109,11 @@ namespace BingArtFinder.Tests
             var long28 = new Artist(F("5\tFrancesco*di Giorgio Martini\t1\t1"), ref d);
             Assert.Equal("Francesco di Giorgio Martini", long28.DisplayNameTruncateInfoBox(false));
             var long29 = new Artist(F("6\tFrancesco*di Giovanni Martini\t1\t1"), ref d);
-            Assert.Equal("di Giovanni Martini", long29.DisplayNameTruncateInfoBox(false).Trim());   // 29 characters: first part dropped
+            Assert.Equal("di Giovanni Martini", long29.DisplayNameTruncateInfoBox(false));   // 29 characters: first part dropped
+
+            var stateless = new Artist(F("7\tHans*Memling\t1\t0"), ref d);   // no linked country
+            Assert.Equal("Hans Memling", stateless.DisplayName);
+            Assert.Equal("Hans Memling", stateless.DisplayNameTruncateInfoBox(false));
         }
 
         [Fact]
