@@ -31,7 +31,8 @@ namespace Eldelia
         {
             // Detaching the flyout from the border before reopening the settings pane keeps it
             // free to be parented again.
-            _b.Child = null;
+            if (_b != null)
+                _b.Child = null;
             SettingsPane.Show();
         }
 

@@ -119,8 +119,8 @@ namespace Eldelia
         }
 
         /// <summary>
-        /// Optional parameters let pressed() call this with no event; e is then null, so e.Pointer
-        /// throws into the catch and only the name strip and gallery strip steps below run.
+        /// pressed() passes its mouse press event, so a right or middle press restores the resting
+        /// colours as a leave does. A null e would throw into the catch and skip invert(false).
         /// </summary>
         private void mouseOff(object sender = null, PointerRoutedEventArgs e = null)
         {
@@ -267,7 +267,7 @@ namespace Eldelia
                 // state.
                 if (!e.GetCurrentPoint(myGrid).Properties.IsLeftButtonPressed)
                 {
-                    mouseOff();
+                    mouseOff(sender, e);
                     return;
                 }
             }

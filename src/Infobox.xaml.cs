@@ -438,11 +438,10 @@ namespace Eldelia
 
             await Task.Delay(500);
 
-            // Removes whatever box MyData.MyInfoBox points to at that moment, which may be a newer
-            // box created during the delay.
-            MyData.MyMainPage.MyMap.Children.Remove(MyData.MyInfoBox);
+            // Removes this box only; a newer box created during the delay stays referenced.
+            MyData.MyMainPage.MyMap.Children.Remove(this);
 
-            MyData.MyInfoBox = null;
+            if (MyData.MyInfoBox == this) MyData.MyInfoBox = null;
             MyData.ChangeCursorIcon(false);
         }
 
@@ -511,7 +510,7 @@ namespace Eldelia
             {
                 string name = myTexBlock.Text.Replace("Masons & Artisans", string.Empty).Replace("Architects & Builders", string.Empty);
                 name = name.Replace("Artisans", string.Empty).Replace("Architects", string.Empty);
-                name = name.Replace("Artisans", string.Empty).Replace("Architects", string.Empty);
+                name = name.Replace("Masons", string.Empty).Replace("Builders", string.Empty);
                 MyData.MyMainPage.searchEntered(name.Trim(), true, false);
             }
         }

@@ -325,7 +325,9 @@ namespace Eldelia
                 myTab.CornerRadius = new CornerRadius(0, 4, 4, 0);
                 await System.Threading.Tasks.Task.Delay(80);
                 myTab.CornerRadius = new CornerRadius(0, 5, 5, 0);
-                toHide.Visibility = Visibility.Collapsed;
+                // A tap that showed the inset again during the steps has the last word.
+                if (txtTab.Text == "🞂")
+                    toHide.Visibility = Visibility.Collapsed;
                 
             }
         }

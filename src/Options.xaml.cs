@@ -46,7 +46,10 @@ namespace Eldelia
         private void SettingsFlyout1_BackClick(object sender,
             BackClickEventArgs e)
         {
-            _b.Child = null;
+            if (_b != null)
+            {
+                _b.Child = null;
+            }
             SettingsPane.Show();
         }
 
@@ -698,6 +701,7 @@ namespace Eldelia
                     messageDialog.Commands.Add(new UICommand("Close"));
                     messageDialog.DefaultCommandIndex = 0U;
                     await messageDialog.ShowAsync();
+                    return;
                 }
             }
             catch
@@ -757,10 +761,11 @@ namespace Eldelia
 
         /// <summary>
         /// While the list is open, the third item shows its generic text instead of the saved
-        /// search label.
+        /// search label. Ignore suppresses the handler call that replacing the selected item causes.
         /// </summary>
         private void lbLiveTile_DropDownOpened(object sender, object e)
         {
+            Ignore = lbLiveTile.SelectedIndex == 2;
             lbLiveTile.Items[2] = "Current search results";
         }
 
@@ -864,12 +869,12 @@ namespace Eldelia
                     {
 
 
+                        Ignore = Iso.TileIsFav || Iso.TileIsRandom;
                         if (Iso.TileIsFav)
                             lbLiveTile.SelectedIndex = 0;
                         else if (Iso.TileIsRandom)
                             lbLiveTile.SelectedIndex = 1;
 
-                        Ignore = true;
 
 
                         // Messages are checked from broadest to narrowest: no galleries at all,

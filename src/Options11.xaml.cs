@@ -66,7 +66,8 @@ namespace Eldelia
         /// </summary>
         private void SettingsFlyout1_BackClick(Object sender, BackClickEventArgs e)
         {
-            _b.Child = null;
+            if (_b != null)
+                _b.Child = null;
             SettingsPane.Show();
         }
 
@@ -547,8 +548,8 @@ namespace Eldelia
                         msg.Commands.Add(new UICommand("Close"));
                         msg.DefaultCommandIndex = 0;
 
-                        // Execution continues after the dialog closes. The combo is now at 7, so
-                        // the code below stores interval 0.
+                        // Execution continues after the dialog closes. The combo is now at 7, and
+                        // the code below keeps the -1 just stored.
                         var dialogResult = await msg.ShowAsync();
                     }
                 }
@@ -577,7 +578,7 @@ namespace Eldelia
 
             if (cmbImageRefresh.SelectedIndex != 7)
                 PeriodicTaskAgent.RegisterBackgroundTask();
-            else
+            else if (Iso.RefreshInterval != -1)
                 Iso.RefreshInterval = 0;
         }
 
@@ -1004,7 +1005,6 @@ namespace Eldelia
                             cmbSource.SelectedIndex = CMBSOURCE_CURRENT = 1;
                         } 
 
-                        Ignore = true;
                         // The first matching reason is shown: no search results, then nothing left
                         // after the whitelist, then nothing left after the filters.
                         if (wasbroken)

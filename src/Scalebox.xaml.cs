@@ -76,8 +76,9 @@ namespace Eldelia
             double DeltaHeight = Math.Round(deltaWidth * relation);
             if (((DeltaHeight <= deltaHeightLimit) && (deltaWidth <= deltaWidthLimit)))
             {
-                this.myPainting.Width = deltaWidth;
-                this.myPainting.Height = DeltaHeight;
+                // As in the other branch, both sides are kept at least 1 px after rounding.
+                this.myPainting.Width = Math.Max(deltaWidth, 1);
+                this.myPainting.Height = Math.Max(DeltaHeight, 1);
                 this.myHook.Margin = new Thickness(10 + (0.5) * deltaWidth, 0, 0, 0);
                 double heightpic = 60 + this.myPainting.Height / 2 + 10;
                 if ((heightpic < 100))

@@ -931,6 +931,20 @@ namespace Eldelia
             fadeOutImage2.Begin();
             fadeInImage1.Begin();
 
+            // From here on, this Image counts as the visible one, so the next load goes into
+            // myImage2. It is set before the info-card delay below, as is the back history, so a
+            // Next or crop toggle during that delay loads into the hidden Image.
+            OnImageOne = true;
+
+            // Back history is pushed only after a successful load. A failed load closes the page
+            // instead (see ImageFailed). It is cleared once pushed, so a reload of the same work
+            // (crop toggle) does not push it again.
+            if (AddThisToStack != 0)
+            {
+                MyStack.Push(AddThisToStack);
+                AddThisToStack = 0;
+            }
+
             if (DoNotAnimate)
             {
                 DoNotAnimate = false;
@@ -975,10 +989,6 @@ namespace Eldelia
                 ToolTipService.SetToolTip(txtFav, "Add to My Favorites");
             }
 
-            // From here on, this Image counts as the visible one, so the next load goes into
-            // myImage2.
-            OnImageOne = true;
-
             // The auto-advance countdown restarts only after the new image is visible, so slow
             // downloads do not eat into the display time.
             StopTimer();
@@ -986,13 +996,6 @@ namespace Eldelia
             if ((string)btnPause.Content == "\uE103")
             {
                 StartTimer();
-            }
-
-            // Back history is pushed only after a successful load. A failed load closes the page
-            // instead (see ImageFailed).
-            if (AddThisToStack != 0)
-            {
-                MyStack.Push(AddThisToStack);
             }
 
             // In in-order mode, Prev can always step through the pool, so the back strip stays
@@ -1059,6 +1062,15 @@ namespace Eldelia
             fadeOutImage1.Begin();
             fadeInImage2.Begin();
 
+            // The next load now goes into myImage1; set before the delay, as in myImage1_ImageOpened.
+            OnImageOne = false;
+
+            if (AddThisToStack != 0)
+            {
+                MyStack.Push(AddThisToStack);
+                AddThisToStack = 0;
+            }
+
             if (DoNotAnimate)
             {
                 DoNotAnimate = false;
@@ -1098,19 +1110,11 @@ namespace Eldelia
                 ToolTipService.SetToolTip(txtFav, "Add to My Favorites");
             }
 
-            // The next load now goes into myImage1.
-            OnImageOne = false;
-
             StopTimer();
 
             if ((string)btnPause.Content == "\uE103")
             {
                 StartTimer();
-            }
-
-            if (AddThisToStack != 0)
-            {
-                MyStack.Push(AddThisToStack);
             }
 
             if (MyPoolType == PoolType.SequentialList)
@@ -1555,7 +1559,8 @@ namespace Eldelia
 
             // Removes the title when it begins the location, so it is not repeated. For example,
             // with title "Louvre", "Louvre, Paris, France" becomes "Paris, France".
-            Name = Name.Replace(Title + ", ", string.Empty);
+            if (Name.StartsWith(Title + ", ", StringComparison.Ordinal))
+                Name = Name.Substring(Title.Length + 2);
 
             ReturnThis = new List<string>
             {

@@ -151,7 +151,7 @@ namespace Eldelia
             }
             // Search history rows skip the term-based overrides below. This keeps a past query
             // such as "Eiffel Tower" showing the history icon and label.
-            if (sugCat == "Search History")
+            if (txtSugCat.Text == "Search History")
             {
                 txtSugCat.Text = "Search History";
             }

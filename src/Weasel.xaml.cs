@@ -109,7 +109,7 @@ namespace Eldelia
 
                             if (MyData.MyMainPage.MyMap.ZoomLevel >= 6)
                             {
-                                txtTwo.Text = output[1];
+                                txtTwo.Text = output[1] == string.Empty ? "Unknown!" : output[1];
                                 txtTwoLabel.Text = "State";
 
                                 // Washington DC comes back in the district slot, so it is labelled
@@ -152,7 +152,7 @@ namespace Eldelia
                         case ("Canada"):
                             if (MyData.MyMainPage.MyMap.ZoomLevel >= 6)
                             {
-                                txtTwo.Text = output[1];
+                                txtTwo.Text = output[1] == string.Empty ? "Unknown!" : output[1];
                                 txtTwoLabel.Text = "Province";
                                 txtOneLabel.Text = "City";
                                 txtOne.Text = output[2] == string.Empty ? "Unknown!" : output[2];
@@ -252,21 +252,20 @@ namespace Eldelia
                 // For example, 52.37 would otherwise become "52,37" in some locales, which adds a
                 // stray comma to the path.
                 WebRequest wr = WebRequest.Create("http://dev.virtualearth.net/REST/v1/Locations/" + latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture) + "?o=xml&key=" + MyData.RevKey);
-                WebResponse myResponse = await wr.GetResponseAsync();
-                StreamReader sr = new StreamReader(myResponse.GetResponseStream());
-                string result = sr.ReadToEnd();
-                sr.Dispose();
+                string result;
+                using (WebResponse myResponse = await wr.GetResponseAsync())
+                using (StreamReader sr = new StreamReader(myResponse.GetResponseStream()))
+                    result = sr.ReadToEnd();
                 XmlDocument resultDoc = new XmlDocument();
                 resultDoc.LoadXml(result);
 
                 string searchResultCountry = resultDoc.GetElementsByTagName("CountryRegion")[0].InnerText;
                 parsed_values[0] = searchResultCountry;
                 string searchResultProvince;
-                // Reads the second AdminDistrict element, so there must be more than one. With one
-                // or none the slot is empty.
-                if (resultDoc.GetElementsByTagName("AdminDistrict").Count > 1)
+                // Reads the first AdminDistrict element, the first result's. With none the slot is empty.
+                if (resultDoc.GetElementsByTagName("AdminDistrict").Count > 0)
                 {
-                    searchResultProvince = resultDoc.GetElementsByTagName("AdminDistrict")[1].InnerText;
+                    searchResultProvince = resultDoc.GetElementsByTagName("AdminDistrict")[0].InnerText;
                     parsed_values[1] = searchResultProvince;
                 }
                 else
