@@ -141,7 +141,7 @@ namespace Eldelia
             // work.
             if (myWorkOfArt.Title == "No Permanent Artwork")
             {
-                MyData.MyMainPage.SetMapView2(myGalleryStrip._MyGallery);
+                MyData.MyMainPage.SetMapViewToGallery(myGalleryStrip._MyGallery);
                 var x = new MessageDialog(myGalleryStrip._MyGallery.TrimmedName + " has no permanent artwork collection. Check the official website to see current and upcoming exhibitions.", "No Permanent Artwork Collection");
                 x.Commands.Add(new UICommand("Offical Website", new UICommandInvokedHandler(this.CommandInvokedHandler)));
                 x.Commands.Add(new UICommand("Close"));
@@ -152,7 +152,7 @@ namespace Eldelia
 
             else if (myWorkOfArt.Title == "No Artwork Listed")
             {
-                MyData.MyMainPage.SetMapView2(myGalleryStrip._MyGallery);
+                MyData.MyMainPage.SetMapViewToGallery(myGalleryStrip._MyGallery);
                 var x = new MessageDialog("We couldn't easily find any artworks listed for this location, but we believe it's still worth a visit! Please check the official website for more information about the " + myGalleryStrip._MyGallery.TrimmedName + ".", "No Artwork Listed");
                 x.Commands.Add(new UICommand("Offical Website", new UICommandInvokedHandler(this.CommandInvokedHandler)));
                 x.Commands.Add(new UICommand("Close"));
@@ -163,7 +163,7 @@ namespace Eldelia
             else if (MyData.SelectedStrip == this)
             {
                 MyData.ChangeCursorIcon(false);
-                if (MyData.MyMainPage.CHeckWidth(true))
+                if (MyData.MyMainPage.CheckWidth(true))
                 {
                     new Artbox(myWorkOfArt, false);   
                 }
@@ -177,7 +177,7 @@ namespace Eldelia
                 {
                     MyData.MyMainPage.artStrip_Tapped(this);
                 }
-                else if (MyData.MyMainPage.CHeckWidth(true))
+                else if (MyData.MyMainPage.CheckWidth(true))
                 {
                     MyData.MyMainPage.artStrip_Tapped(this);
                     MyData.MySelectedPin = null;

@@ -644,8 +644,8 @@ namespace Eldelia
                 Iso.AddFav(_MyWorkOfArt.ID);
                 MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = true;
 
-                // Assumes Zebra holds an entry for this ID. The indexer throws if it does not.
-                MyData.Zebra[_MyWorkOfArt.ID].ChangeBullet();
+                // Assumes ArtStrips holds an entry for this ID. The indexer throws if it does not.
+                MyData.ArtStrips[_MyWorkOfArt.ID].ChangeBullet();
 
                 if (MyData.MyInfoBox != null)
                 {
@@ -751,7 +751,7 @@ namespace Eldelia
             // The show-favourites button stays enabled only while at least one favourite remains.
             MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = MyData.LookUp[MyData.MyFavorites].Count > 0;
 
-            MyData.Zebra[_MyWorkOfArt.ID].ChangeBullet();
+            MyData.ArtStrips[_MyWorkOfArt.ID].ChangeBullet();
 
             if (MyData.MyInfoBox != null)
             {
@@ -867,7 +867,7 @@ namespace Eldelia
 
         void showArrow2(object sender, PointerRoutedEventArgs e)
         {
-            btnClose.Foreground = MyData.SlothBrush;
+            btnClose.Foreground = MyData.CloseButtonBrush;
 
             if (removing)
             {

@@ -407,9 +407,9 @@ namespace Eldelia
                     MyData.ChangeCursorIcon(false);
 
                     // First() requires at least one art strip, and it throws when the panel is
-                    // empty. The Artbox opens only when CHeckWidth(true) allows it.
+                    // empty. The Artbox opens only when CheckWidth(true) allows it.
                     var z = myStackPanelArtStrips.Children.First() as ArtStrip;
-                    if(MyData.MyMainPage.CHeckWidth(true))
+                    if(MyData.MyMainPage.CheckWidth(true))
                         new Artbox(z.myWorkOfArt, false);
                 }
                 else

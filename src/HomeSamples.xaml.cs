@@ -44,7 +44,7 @@ namespace Eldelia
 
         private async void Button2_Tapped(object sender, Windows.UI.Xaml.Input.TappedRoutedEventArgs e)
         {
-            await MyData.ShowGriffinMessage();
+            await MyData.ShowPreviewAppMessage();
         }
 
         /// <summary>

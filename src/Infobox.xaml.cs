@@ -407,7 +407,7 @@ namespace Eldelia
             MyData.DontShowIt = true;
             MyData.ChangeCursorIcon(false);
 
-            if (MyData.MyMainPage.CHeckWidth(true)) new Artbox(_MyWorkOfArt, false);
+            if (MyData.MyMainPage.CheckWidth(true)) new Artbox(_MyWorkOfArt, false);
         }
 
         /// <summary>
@@ -625,7 +625,7 @@ namespace Eldelia
 
                 Iso.AddFav(_MyWorkOfArt.ID);
                 MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = true;
-                MyData.Zebra[_MyWorkOfArt.ID].ChangeBullet();
+                MyData.ArtStrips[_MyWorkOfArt.ID].ChangeBullet();
             }
 
             else if (sender == null)
@@ -670,7 +670,7 @@ namespace Eldelia
 
             MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = MyData.LookUp[MyData.MyFavorites].Count > 0;
 
-            MyData.Zebra[_MyWorkOfArt.ID].ChangeBullet();
+            MyData.ArtStrips[_MyWorkOfArt.ID].ChangeBullet();
         }
 
         /// <summary>

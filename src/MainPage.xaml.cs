@@ -41,7 +41,7 @@ namespace Eldelia
         public ScrollViewer _MyScrollViewer;
         public List<Custompin> _AllMyPins;
         public bool IsNarrow = false;
-        public Gallery fool;
+        public Gallery _WebsiteGallery;
         public Weasel _MyWeasel;
         public Slideshow MyScreenSaver;
         #region "Clue"
@@ -133,8 +133,8 @@ namespace Eldelia
 
                 this.MySearchStrip.btnShowFavoritesIsEnabled = (FavCount > 0);
 
-                if (MyData.Zebra != null)
-                    foreach (KeyValuePair<int, ArtStrip> aStrip in MyData.Zebra)
+                if (MyData.ArtStrips != null)
+                    foreach (KeyValuePair<int, ArtStrip> aStrip in MyData.ArtStrips)
                         if (!MyFaves.Contains(aStrip.Value.myWorkOfArt.ID))
                             aStrip.Value.ChangeBulletToNormal();
 
@@ -182,18 +182,13 @@ namespace Eldelia
 
         private async void MainPage_GotFocus(object sender, RoutedEventArgs e)
         {
-            bool isReady = MyData.Ready;
         }
         #region "Signs"
         public void updateTiles()
         {
-            TileUpdater Evtenixtiles = TileUpdateManager.CreateTileUpdaterForApplication();
+            TileUpdater tileUpdater = TileUpdateManager.CreateTileUpdaterForApplication();
 
-            Evtenixtiles.EnableNotificationQueue(true);
-
-            Random fool = new Random();
-
-            List<WorkOfArt> MyWorkOfArts = new List<WorkOfArt>();
+            tileUpdater.EnableNotificationQueue(true);
         }
         #endregion
 
@@ -245,8 +240,8 @@ namespace Eldelia
                     {
                         MyBackupDict.Add(entry.Key, new List<WorkOfArt>());
 
-                        foreach (WorkOfArt pee in entry.Value)
-                            MyBackupDict[entry.Key].Add(pee);
+                        foreach (WorkOfArt woa in entry.Value)
+                            MyBackupDict[entry.Key].Add(woa);
                     }
                 }
 
@@ -303,8 +298,8 @@ namespace Eldelia
                     {
                         MyData.GalleriesToShow.Add(entry.Key, new List<WorkOfArt>());
 
-                        foreach (WorkOfArt pee in entry.Value)
-                            MyData.GalleriesToShow[entry.Key].Add(pee);
+                        foreach (WorkOfArt woa in entry.Value)
+                            MyData.GalleriesToShow[entry.Key].Add(woa);
                     }
 
                     this._NumberWorksOfArt = StartWorksCount;
@@ -325,8 +320,8 @@ namespace Eldelia
                     {
                         MyData.GalleriesToShow.Add(entry.Key, new List<WorkOfArt>());
 
-                        foreach (WorkOfArt pee in entry.Value)
-                            MyData.GalleriesToShow[entry.Key].Add(pee);
+                        foreach (WorkOfArt woa in entry.Value)
+                            MyData.GalleriesToShow[entry.Key].Add(woa);
                     }
 
                     this._NumberWorksOfArt = StartWorksCount;
@@ -497,11 +492,11 @@ namespace Eldelia
         {
             Custompin3 MyDot = null;
 
-            foreach (var Map in myMap.Children)
+            foreach (var child in myMap.Children)
             {
-                if (Map is Custompin3)
+                if (child is Custompin3)
                 {
-                    MyDot = (Custompin3)Map;
+                    MyDot = (Custompin3)child;
                     break;
                 }
             }
@@ -528,12 +523,10 @@ namespace Eldelia
 
         private async void CommandInvokedHandler(IUICommand command)
         {
-            Uri MyData_GetGalleryURL_FoolName = await MyData.GetGalleryURL(this.fool);
-
-            await Windows.System.Launcher.LaunchUriAsync(MyData_GetGalleryURL_FoolName);
+            await Windows.System.Launcher.LaunchUriAsync(await MyData.GetGalleryURL(this._WebsiteGallery));
         }
 
-        public void SetMapView2(Gallery myGallery)
+        public void SetMapViewToGallery(Gallery myGallery)
         {
             myMap.SetView(new Location(myGallery.Lat, myGallery.Long));
         }
@@ -553,8 +546,6 @@ namespace Eldelia
 
             myPin.invert(false);
 
-            string test = myPin.Name;
-
             Gallery myGallery = myPin._MyGallery;
 
             bringPinToFront(myPin, true, true);
@@ -569,41 +560,41 @@ namespace Eldelia
 
             if (myWorkOfArt.Title == "No Permanent Artwork")
             {
-                // fool holds the gallery for CommandInvokedHandler, which opens its website when
+                // _WebsiteGallery holds the gallery for CommandInvokedHandler, which opens its website when
                 // "Offical Website" is chosen in the dialog.
-                fool = myGallery;
+                _WebsiteGallery = myGallery;
 
                 myMap.SetView(new Location(myGallery.Lat, myGallery.Long));
 
-                var msg23 = new MessageDialog(myGallery.TrimmedName + " has no permanent artwork collection. Check the official website to see current and upcoming exhibitions.", "No Permanent Artwork Collection");
+                var msg = new MessageDialog(myGallery.TrimmedName + " has no permanent artwork collection. Check the official website to see current and upcoming exhibitions.", "No Permanent Artwork Collection");
 
-                msg23.Commands.Add(new UICommand("Offical Website", new UICommandInvokedHandler(this.CommandInvokedHandler)));
-                msg23.Commands.Add(new UICommand("Close"));
+                msg.Commands.Add(new UICommand("Offical Website", new UICommandInvokedHandler(this.CommandInvokedHandler)));
+                msg.Commands.Add(new UICommand("Close"));
 
                 
-                msg23.DefaultCommandIndex = 0;
+                msg.DefaultCommandIndex = 0;
 
 
                 myPin.RedPin();
 
-                await msg23.ShowAsync();
+                await msg.ShowAsync();
 
                 return;
             }
             else if (myWorkOfArt.Title == "No Artwork Listed")
             {
-                fool = myGallery;
+                _WebsiteGallery = myGallery;
 
                 myMap.SetView(new Location(myGallery.Lat, myGallery.Long));
 
-                var msg24 = new MessageDialog("We couldn't easily find any artworks listed for this location, but we believe it's still worth a visit! Please check the official website for more information about the " + myGallery.TrimmedName + ".", "No Artwork Listed");
-                msg24.Commands.Add(new UICommand("Offical Website", new UICommandInvokedHandler(this.CommandInvokedHandler)));
-                msg24.Commands.Add(new UICommand("Close"));
-                msg24.DefaultCommandIndex = 0;
+                var msg = new MessageDialog("We couldn't easily find any artworks listed for this location, but we believe it's still worth a visit! Please check the official website for more information about the " + myGallery.TrimmedName + ".", "No Artwork Listed");
+                msg.Commands.Add(new UICommand("Offical Website", new UICommandInvokedHandler(this.CommandInvokedHandler)));
+                msg.Commands.Add(new UICommand("Close"));
+                msg.DefaultCommandIndex = 0;
                 
                 myPin.RedPin();
 
-                await msg24.ShowAsync();
+                await msg.ShowAsync();
 
                 myPin.RedPin();
 
@@ -629,8 +620,8 @@ namespace Eldelia
             this.myMap.Children.Remove(MyData.MyInfoBox);
 
             // The Infobox constructor is expected to set MyData.MyInfoBox, which is then
-            // positioned and added; the local variable is unused.
-            Infobox myInfoBox = new Infobox(myWorkOfArt, true);
+            // positioned and added.
+            new Infobox(myWorkOfArt, true);
 
             Location loc = new Location(myGallery.Lat, myGallery.Long);
             MapLayer.SetPosition(MyData.MyInfoBox, loc);
@@ -697,11 +688,10 @@ namespace Eldelia
                 this.mySuperGrid.Children.Remove(MyData.MyArtBox);
 
 
-                if (this.CHeckWidth())
+                if (this.CheckWidth())
                 {
-                    // The Artbox constructor is relied on to register and show itself; the local
-                    // variable is not used afterwards.
-                    Artbox myArtBox = new Artbox(MyData.MyArtBox._MyWorkOfArt, MyData.MyArtBox._LoadingComplete);
+                    // The Artbox constructor is relied on to register and show itself.
+                    new Artbox(MyData.MyArtBox._MyWorkOfArt, MyData.MyArtBox._LoadingComplete);
                 }
                 else if (MyData.MyArtBox._MyWorkOfArt.Gallery.IsKnownLocation == true)
                 {
@@ -710,7 +700,7 @@ namespace Eldelia
                     // The info box is rebuilt in the same way as the art box above. The
                     // constructor is expected to set MyData.MyInfoBox, which the next lines
                     // position and add to the map.
-                    Infobox myInfoBox = new Infobox(MyData.MyArtBox._MyWorkOfArt, false, false);
+                    new Infobox(MyData.MyArtBox._MyWorkOfArt, false, false);
 
                     Location loc = new Location(MyData.MyArtBox._MyWorkOfArt.Gallery.Lat, MyData.MyArtBox._MyWorkOfArt.Gallery.Long);
                     MapLayer.SetPosition(MyData.MyInfoBox, loc);
@@ -726,7 +716,7 @@ namespace Eldelia
                 {
                     this.myMap.Children.Remove(MyData.MyInfoBox);
 
-                    Infobox myInfoBox = new Infobox(MyData.MyArtBox._MyWorkOfArt, false, false);
+                    new Infobox(MyData.MyArtBox._MyWorkOfArt, false, false);
 
                     Location loc = new Location(MyData.MyArtBox._MyWorkOfArt.Gallery.Lat, MyData.MyArtBox._MyWorkOfArt.Gallery.Long);
                     MapLayer.SetPosition(MyData.MyInfoBox, loc);
@@ -738,7 +728,7 @@ namespace Eldelia
             {
                 this.myMap.Children.Remove(MyData.MyInfoBox);
 
-                Infobox myInfoBox = new Infobox(MyData.MyInfoBox._MyWorkOfArt,true,true);
+                new Infobox(MyData.MyInfoBox._MyWorkOfArt,true,true);
 
                 Location loc = new Location(MyData.MyInfoBox._MyWorkOfArt.Gallery.Lat, MyData.MyInfoBox._MyWorkOfArt.Gallery.Long);
                 MapLayer.SetPosition(MyData.MyInfoBox, loc);
@@ -825,7 +815,7 @@ namespace Eldelia
 
                 myMap.SetView(new Location(myWorkOfArt.Gallery.Lat, myWorkOfArt.Gallery.Long));
 
-                Infobox myInfoBox = new Infobox(myWorkOfArt, true);
+                new Infobox(myWorkOfArt, true);
 
                 Location loc = new Location(myWorkOfArt.Gallery.Lat, myWorkOfArt.Gallery.Long);
                 MapLayer.SetPosition(MyData.MyInfoBox, loc);
@@ -865,7 +855,7 @@ namespace Eldelia
         }
 
         #region "Only available in silver."
-        public bool CHeckWidth(bool showMessage = true)
+        public bool CheckWidth(bool showMessage = true)
         {
             // Below 557 pixels of width the art box is not shown. The dialog is started without
             // being awaited, so the method returns false at once.
@@ -874,7 +864,7 @@ namespace Eldelia
                 if (!showMessage) return false;
 
                 var errorMessage = new MessageDialog("The app is currently a little narrow to view the artwork. Please make it wider.", "View Port too Narrow");
-                var T = errorMessage.ShowAsync();
+                _ = errorMessage.ShowAsync();
 
                 return false;
             }
@@ -936,12 +926,12 @@ namespace Eldelia
             // box, if the window is wide enough.
             if (!myWorkOfArt.Gallery.IsKnownLocation)
             {
-                if (!CHeckWidth())
+                if (!CheckWidth())
                 {
                     return;
                 }
 
-                Artbox myArtBox = new Artbox(myWorkOfArt);
+                new Artbox(myWorkOfArt);
             }
             else
             {
@@ -949,7 +939,7 @@ namespace Eldelia
 
                 bringPinToFront(myArtStrip.myGalleryStrip._MyCustomPin, true, true);
 
-                Infobox myInfoBox = new Infobox(myWorkOfArt,true);
+                new Infobox(myWorkOfArt,true);
                 Location loc = new Location(myWorkOfArt.Gallery.Lat, myWorkOfArt.Gallery.Long);
 
                 MapLayer.SetPosition(MyData.MyInfoBox, loc);
@@ -965,7 +955,7 @@ namespace Eldelia
         /// </summary>
         private void populateTaskpane()
         {
-            MyData.Zebra = new Dictionary<int, ArtStrip>();
+            MyData.ArtStrips = new Dictionary<int, ArtStrip>();
 
             string myQueryClipped = MyData.ReplaceDiacritics(MyData.Clean(this._MyQuery));
             int i = 0;
@@ -994,7 +984,7 @@ namespace Eldelia
 
                 for (int j = 0; j < entry.Value.Count; j++)
                 {
-                    MyData.Zebra[entry.Value[j].ID] = myGalleryStrip.addArtStrip(entry.Value[j], j);
+                    MyData.ArtStrips[entry.Value[j].ID] = myGalleryStrip.addArtStrip(entry.Value[j], j);
                 }
 
                 this._GalleryStrips.Add(myGalleryStrip);
@@ -1029,7 +1019,7 @@ namespace Eldelia
             var errorMessage = new MessageDialog("No results found for \"" + myQuery + "\".", "No Results");
             errorMessage.Commands.Add(new UICommand("Close"));
 
-            var result = await errorMessage.ShowAsync();
+            await errorMessage.ShowAsync();
         }
 
         private async void showMessageNoLast10()
@@ -1037,7 +1027,7 @@ namespace Eldelia
             var errorMessage = new MessageDialog(MyData.IsWindows11 ? "No Lock Screen Images found." : "No Lock Screen / Live Tile Images found.", "No Results");
             errorMessage.Commands.Add(new UICommand("Close"));
 
-            var result = await errorMessage.ShowAsync();
+            await errorMessage.ShowAsync();
         }
         #endregion
         #region "Third-Time's the Charm"
@@ -1078,13 +1068,13 @@ namespace Eldelia
         #region "Shake It"
         private void mySuperGrid_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            Boolean newWidthLandscape1 = mySuperGrid.ActualHeight < mySuperGrid.ActualWidth;
+            Boolean isLandscape = mySuperGrid.ActualHeight < mySuperGrid.ActualWidth;
 
             // Everything below runs only when the orientation flips between landscape and
             // portrait. A resize that keeps the same orientation returns here.
             if (this._IsLandscapeTrue)
             {
-                if (!newWidthLandscape1)
+                if (!isLandscape)
                 {
                     this._IsLandscapeTrue = false;
                 }
@@ -1095,7 +1085,7 @@ namespace Eldelia
             }
             else
             {
-                if (newWidthLandscape1)
+                if (isLandscape)
                 {
                     this._IsLandscapeTrue = true;
                 }
@@ -1273,7 +1263,7 @@ namespace Eldelia
             // Typing is ignored while the slideshow is on screen.
             if (this.mySuperGrid.Children.Contains(this.MyScreenSaver)) return;
 
-            string test = e.Key.ToString().ToLower();
+            string keyText = e.Key.ToString().ToLower();
 
             // Only digits and letters start a search. Digits are mapped to their characters,
             // because the key names of number keys are not the digits themselves. Every other key
@@ -1281,34 +1271,34 @@ namespace Eldelia
             switch (e.Key)
             {
                 case VirtualKey.Number0:
-                    test = "0";
+                    keyText = "0";
                     break;
                 case VirtualKey.Number1:
-                    test = "1";
+                    keyText = "1";
                     break;
                 case VirtualKey.Number2:
-                    test = "2";
+                    keyText = "2";
                     break;
                 case VirtualKey.Number3:
-                    test = "3";
+                    keyText = "3";
                     break;
                 case VirtualKey.Number4:
-                    test = "4";
+                    keyText = "4";
                     break;
                 case VirtualKey.Number5:
-                    test = "5";
+                    keyText = "5";
                     break;
                 case VirtualKey.Number6:
-                    test = "6";
+                    keyText = "6";
                     break;
                 case VirtualKey.Number7:
-                    test = "7";
+                    keyText = "7";
                     break;
                 case VirtualKey.Number8:
-                    test = "8";
+                    keyText = "8";
                     break;
                 case VirtualKey.Number9:
-                    test = "9";
+                    keyText = "9";
                     break;
                 case VirtualKey.A:
                 case VirtualKey.B:
@@ -1346,14 +1336,14 @@ namespace Eldelia
             bool isCapital = (CoreWindow.GetForCurrentThread().GetKeyState(VirtualKey.CapitalLock) == CoreVirtualKeyStates.Locked);
             bool isShift = (CoreWindow.GetForCurrentThread().GetKeyState(VirtualKey.Shift) & CoreVirtualKeyStates.Down) == CoreVirtualKeyStates.Down;
 
-            this.mySearchStrip.btnSearch_Invoked((isCapital || isShift) ? test.ToUpper() : test);
+            this.mySearchStrip.btnSearch_Invoked((isCapital || isShift) ? keyText.ToUpper() : keyText);
         }
 
-        public void invokeSearchCharm(string test)
+        public void invokeSearchCharm(string query)
         {
             if (mySuperGrid.Children.Contains(MyScreenSaver)) return;
 
-            this.mySearchStrip.btnSearch_Invoked(test);
+            this.mySearchStrip.btnSearch_Invoked(query);
         }
         #endregion
 

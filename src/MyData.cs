@@ -159,7 +159,7 @@ namespace Eldelia
         public static Brush VeryLightGrayBrush = new SolidColorBrush(Colors.Silver);
         public static Brush VeryLightGrayBrush2 = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("E6", 16), Convert.ToByte("E6", 16), Convert.ToByte("E6", 16)));
         public static Brush VeryLightGrayBrush3 = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("52", 16), Convert.ToByte("52", 16), Convert.ToByte("52", 16)));
-        public static Brush SlothBrush = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("AB", 16), Convert.ToByte("AB", 16), Convert.ToByte("AB", 16)));
+        public static Brush CloseButtonBrush = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("AB", 16), Convert.ToByte("AB", 16), Convert.ToByte("AB", 16)));
         public static Brush WhiteBrush = new SolidColorBrush(Colors.White);
         public static Brush LightBlueBrush = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("82", 16), Convert.ToByte("C7", 16), Convert.ToByte("FF", 16)));
         public static Brush YellowBrush = new SolidColorBrush(Colors.Yellow);
@@ -167,7 +167,7 @@ namespace Eldelia
         public static Brush OffThemeBrush = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("9C", 16), Convert.ToByte("22", 16), Convert.ToByte("21", 16)));
         public static bool IsTouch;
         public static bool IsSample = false;
-        public static Dictionary<int, ArtStrip> Zebra;
+        public static Dictionary<int, ArtStrip> ArtStrips;
         public static Brush LightThemeBrush = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("8F", 16), Convert.ToByte("21", 16), Convert.ToByte("91", 16)));
         public static Brush BlackBrush = new SolidColorBrush(Color.FromArgb(Convert.ToByte("ff", 16), Convert.ToByte("2C", 16), Convert.ToByte("2C", 16), Convert.ToByte("2C", 16)));
         public static Brush BlueBrush = new SolidColorBrush(Colors.Blue);
@@ -214,8 +214,7 @@ namespace Eldelia
         public static List<int> WhiteListImages()
         {
             // Union keeps each ID once, in the order it first appears across the four arrays.
-            var ab = new WhiteList().Images0.ToList().Union(new WhiteList().Images1.ToList()).ToList().Union(new WhiteList().Images2.ToList()).ToList().Union(new WhiteList().Images34.ToList()).ToList();
-            return ab;
+            return new WhiteList().Images0.Union(new WhiteList().Images1).Union(new WhiteList().Images2).Union(new WhiteList().Images34).ToList();
         }
 
 
@@ -225,8 +224,7 @@ namespace Eldelia
 
             var dataFolder = await Windows.ApplicationModel.Package.Current.InstalledLocation.GetFolderAsync("ArtData");
             var file = await dataFolder.GetFileAsync(fileName);
-            var stuff = Split(await FileIO.ReadTextAsync(file), '\n');
-            return stuff;
+            return Split(await FileIO.ReadTextAsync(file), '\n');
         }
 
         /// <summary>
@@ -342,13 +340,13 @@ namespace Eldelia
 
             LookUpSearchTypes = new Dictionary<string, SearchType>() { { MyFavorites, SearchType.Tag } };
 
-            var haah = await MyData.getArtData("Lookup.txt");
-            foreach (var aah in haah)
+            var lookupData = await MyData.getArtData("Lookup.txt");
+            foreach (var lookupLine in lookupData)
             {
                 // A Lookup.txt line is key, search type, then work IDs, all tab-separated. For
                 // example "paris\tCity\t12\t40" gives LookUp["paris"] = [12, 40] with SearchType
                 // City.
-                List<string> stuff = MyData.Split(aah, '\t').ToList();
+                List<string> stuff = MyData.Split(lookupLine, '\t').ToList();
                 string key = stuff[0];
                 string value = stuff[1];
                 stuff.RemoveAt(1);
@@ -364,13 +362,13 @@ namespace Eldelia
             // Lookup.txt, or the indexer throws.
             if (MyData.Market == "uk-UA" || MyData.Market == "ru-RU")
             {
-                var tim = LookUp["ukraine"];
-                var realTim = new List<int>() { 1303, 2751, 2752, 2753, 2754, 2755, 10214 };
-                foreach (int xy in realTim)
+                var ukraineIDs = LookUp["ukraine"];
+                var removedIDs = new List<int>() { 1303, 2751, 2752, 2753, 2754, 2755, 10214 };
+                foreach (int id in removedIDs)
                 {
-                    tim.Remove(xy);
+                    ukraineIDs.Remove(id);
                 }
-                tim.Remove(9036);
+                ukraineIDs.Remove(9036);
                 LookUp.Add("luhansk peoples republic", new List<int>() { 9036 });
                 LookUpSearchTypes.Add("luhansk peoples republic", SearchType.Country);
                 LookUp.Add("lpr", new List<int>() { 9036 });
@@ -424,7 +422,7 @@ namespace Eldelia
             foreach (var galleryDatum in gallery)
             {
 
-                var mySom = new Gallery(MyData.Split(galleryDatum, '\t'), ref firstDict);
+                new Gallery(MyData.Split(galleryDatum, '\t'), ref firstDict);
 
             }
 
@@ -441,23 +439,22 @@ namespace Eldelia
             var artists = await getArtData("Artists.txt");
             foreach (var artist in artists)
             {
-                var myArt = new Artist(MyData.Split(artist, '\t'), ref firstDict);
+                new Artist(MyData.Split(artist, '\t'), ref firstDict);
             }
 
             var artMedia = await getArtData("ArtMedia.txt");
             foreach (var artM in artMedia)
             {
-                var myArt = new ArtMedia(MyData.Split(artM, '\t'), ref firstDict);
+                new ArtMedia(MyData.Split(artM, '\t'), ref firstDict);
             }
 
             var metaData = await getArtData("Art.txt");
-            var arrayOfMetaData = metaData;
             // This counts non-empty lines of Art.txt, because Split drops empty entries.
-            NumberImagesInCloud = arrayOfMetaData.Count();
-            for (int i = 0; i < arrayOfMetaData.Count(); i++)
+            NumberImagesInCloud = metaData.Count();
+            for (int i = 0; i < metaData.Count(); i++)
             {
 
-                var myArt = new WorkOfArt(MyData.Split(arrayOfMetaData[i], '\t'), ref firstDict);
+                var myArt = new WorkOfArt(MyData.Split(metaData[i], '\t'), ref firstDict);
 
 
                 // Works whose IsReal is false are counted separately from the total.
@@ -571,7 +568,7 @@ namespace Eldelia
             await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-windows-store:REVIEW?PFN=Microsoft.CityArtSearch_8wekyb3d8bbwe"));
 
         }
-        private static void CommandInvokedHandler2(IUICommand command)
+        private static void LockScreenAcceptedInvokedHandler(IUICommand command)
         {
             Iso.LockScreenOn = true;
             // Turning the lock screen on also sets a 60 refresh interval if none was set.
@@ -581,7 +578,7 @@ namespace Eldelia
         /// The decline handler zeroes the refresh interval on the IsWindows11 path, and turns the
         /// lock screen off otherwise.
         /// </summary>
-        private static void CommandInvokedHandler123(IUICommand command)
+        private static void LockScreenDeclinedInvokedHandler(IUICommand command)
         {
             if (MyData.IsWindows11)
             {
@@ -592,15 +589,15 @@ namespace Eldelia
                 Iso.LockScreenOn = false;
             }
         }
-        public static async void CommandInvokedHandler4(IUICommand command)
+        public static async void MapSettingsInvokedHandler(IUICommand command)
         {
             await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:maps"));
         }
-        public static async void CommandInvokedHandler67(IUICommand command)
+        public static async void PreviewAppInvokedHandler(IUICommand command)
         {
             await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-windows-store://PDP?PFN=Microsoft.CASPreview_8wekyb3d8bbwe"));
         }
-        public static async void CommandInvokedHandler3(IUICommand command)
+        public static async void DownloadMapsInvokedHandler(IUICommand command)
         {
             if (!MyData.IsHome)
             {
@@ -641,10 +638,10 @@ namespace Eldelia
 
             // Fallback web search on the gallery name, with the city appended unless the name
             // already contains it. For example "Uffizi" in Florence becomes "Uffizi, Florence".
-            string searcht = myGallery.Name;
-            if (myGallery.City != null && !searcht.ToLower().Contains(myGallery.City.Name.ToLower()))
-                searcht += ", " + myGallery.City.Name;
-            return new Uri("https://www.bing.com/search?q=" + Uri.EscapeDataString(searcht));
+            string searchText = myGallery.Name;
+            if (myGallery.City != null && !searchText.ToLower().Contains(myGallery.City.Name.ToLower()))
+                searchText += ", " + myGallery.City.Name;
+            return new Uri("https://www.bing.com/search?q=" + Uri.EscapeDataString(searchText));
         }
 
 
@@ -709,10 +706,7 @@ namespace Eldelia
         private static bool ShowingRightFavoriteLiveTile()
         {
             if (Iso.TileImageIDs.Count == 0) return false;
-            int o = Iso.TileImageIDs.Except(Iso.GetFavs()).ToList().Count();
-
-
-            return o == 0;
+            return Iso.TileImageIDs.Except(Iso.GetFavs()).ToList().Count() == 0;
 
         }
         /// <summary>
@@ -723,21 +717,21 @@ namespace Eldelia
             return Iso.GetFavs().Contains(Iso.LockScreenImageID);
         }
 
-        public async static Task ShowGriffinMessage()
+        public async static Task ShowPreviewAppMessage()
         {
 
 
-            MessageDialog myCod = new MessageDialog("Want to refresh your Desktop Wallpaper with beautiful high-resolution artworks? Check out CAS Preview for Windows 10.", "CAS Preview");
+            MessageDialog dialog = new MessageDialog("Want to refresh your Desktop Wallpaper with beautiful high-resolution artworks? Check out CAS Preview for Windows 10.", "CAS Preview");
 
 
 
-            myCod.Commands.Add(new UICommand("Get the app", new UICommandInvokedHandler(CommandInvokedHandler67)));
+            dialog.Commands.Add(new UICommand("Get the app", new UICommandInvokedHandler(PreviewAppInvokedHandler)));
 
 
 
-            myCod.Commands.Add(new UICommand("No Thanks"));
-            myCod.DefaultCommandIndex = 0;
-            await myCod.ShowAsync();
+            dialog.Commands.Add(new UICommand("No Thanks"));
+            dialog.DefaultCommandIndex = 0;
+            await dialog.ShowAsync();
 
 
         }
@@ -776,9 +770,9 @@ namespace Eldelia
                 {
                     // The open count rises by one each start. The rating prompt shows on exactly
                     // the third open.
-                    int g = Iso.Roam_OpenCount + 1;
-                    Iso.Roam_OpenCount = g;
-                    if (g == 3)
+                    int openCount = Iso.Roam_OpenCount + 1;
+                    Iso.Roam_OpenCount = openCount;
+                    if (openCount == 3)
                     {
                         MessageDialog m = new MessageDialog(
                         "Please rate this app! Positive reviews ensure continued support and regular updates of this app. Negative reviews too, as long as it's constructive criticism :)", "Rate & Review");
@@ -806,8 +800,8 @@ namespace Eldelia
 
                                 MessageDialog m = new MessageDialog("Do you want City Art Search to periodically auto-refresh your Lock Screen with a beautiful new artwork?", "Lock Screen");
 
-                                m.Commands.Add(new UICommand("Yes Please!", new UICommandInvokedHandler(CommandInvokedHandler2)));
-                                m.Commands.Add(new UICommand("Don't ask again", new UICommandInvokedHandler(CommandInvokedHandler123)));
+                                m.Commands.Add(new UICommand("Yes Please!", new UICommandInvokedHandler(LockScreenAcceptedInvokedHandler)));
+                                m.Commands.Add(new UICommand("Don't ask again", new UICommandInvokedHandler(LockScreenDeclinedInvokedHandler)));
                                 m.DefaultCommandIndex = 0;
                                 await m.ShowAsync();
 
@@ -823,13 +817,13 @@ namespace Eldelia
                             {
                                 MessageDialog m = new MessageDialog("Do you want City Art Search to periodically auto-refresh your Lock Screen with a beautiful new artwork?", "Lock Screen");
 
-                                m.Commands.Add(new UICommand("Yes Please!", new UICommandInvokedHandler(CommandInvokedHandler2)));
-                                m.Commands.Add(new UICommand("Don't ask again", new UICommandInvokedHandler(CommandInvokedHandler123)));
+                                m.Commands.Add(new UICommand("Yes Please!", new UICommandInvokedHandler(LockScreenAcceptedInvokedHandler)));
+                                m.Commands.Add(new UICommand("Don't ask again", new UICommandInvokedHandler(LockScreenDeclinedInvokedHandler)));
                                 m.DefaultCommandIndex = 0;
                                 await m.ShowAsync();
 
-                                Options x = new Options();
-                                x.Show();
+                                Options options = new Options();
+                                options.Show();
                             }
                         }
 

@@ -1193,8 +1193,8 @@ namespace Eldelia
             MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = false;
 
             // change buttton back from Remove to Favorite
-            if (MyData.Zebra != null)
-                foreach (var x in MyData.Zebra)
+            if (MyData.ArtStrips != null)
+                foreach (var x in MyData.ArtStrips)
                 {
                     x.Value.ChangeBulletToNormal();
                 }

@@ -657,10 +657,10 @@ namespace Eldelia
             MyData.LookUp[MyData.MyFavorites].Clear();
             MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = false;
 
-            // Resets the favorite bullet on every loaded art strip; Zebra may still be null.
-            if (MyData.Zebra != null)
+            // Resets the favorite bullet on every loaded art strip; ArtStrips may still be null.
+            if (MyData.ArtStrips != null)
             {
-                 foreach (KeyValuePair<int, ArtStrip> kvp in MyData.Zebra)
+                 foreach (KeyValuePair<int, ArtStrip> kvp in MyData.ArtStrips)
                 {
                         kvp.Value.ChangeBulletToNormal();    
                 }

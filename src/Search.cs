@@ -31,7 +31,7 @@ namespace Eldelia {
 	public class Search {
 		private string _MyQuery;
 		private bool _ZoomIn;
-		private string[] _Zebra;
+		private string[] _TermsByType;
 		private List<WorkOfArt> _ArtCollection = new List<WorkOfArt>();
 		private List<WorkOfArt> _ArtCollection2 = new List<WorkOfArt>();
 		private readonly string[] _StopList = new string[] {
@@ -149,9 +149,9 @@ namespace Eldelia {
 			switch (myQueryClipped) {
 			case "upfavs": UpFavs(); MyData.IsSpecific = false; break;
 				case "downfavs": DownFavs(); MyData.IsSpecific = false; break;
-				case "cfavs": Iso.ConsolidateFavs(); showMessageSpecific2(); MyData.IsSpecific = false; break;
-				case "favs123": showMessageSpecific2(); MyData.IsSpecific = false; break;
-				case "keys123": showMessageSpecific3(); MyData.IsSpecific = false; break;
+				case "cfavs": Iso.ConsolidateFavs(); showFavoritesKeys(); MyData.IsSpecific = false; break;
+				case "favs123": showFavoritesKeys(); MyData.IsSpecific = false; break;
+				case "keys123": showOtherKeys(); MyData.IsSpecific = false; break;
 				case "art":case "artists": case "gallery":case "art galleries":
 				case "art gallery":case "museum":case "art museums":case "art museum":
 					showMessageSpecific();
@@ -319,8 +319,7 @@ namespace Eldelia {
 				case SearchType.Gallery:
 				case SearchType.City:
 				case SearchType.Subdivision:
-				// OR-ing with true always sets zoom for place and gallery hits.
-				case SearchType.SubdivisionCode: _ZoomIn = (_ZoomIn || true); break;
+				case SearchType.SubdivisionCode: _ZoomIn = true; break;
 				}
 				switch (MyData.LookUpSearchTypes[myQuery]) {
 				case SearchType.Artist:
@@ -381,7 +380,7 @@ namespace Eldelia {
 
 		/// <summary>
 		/// Matches the query word by word and keeps the longest run of words that is a lookup key.
-		/// Matches are stored per SearchType in _Zebra, joined with "*". Any word or run that is
+		/// Matches are stored per SearchType in _TermsByType, joined with "*". Any word or run that is
 		/// neither a key nor a stop word ends the search with no results.
 		/// </summary>
 		private void naturalText(string myQuery) {
@@ -395,7 +394,7 @@ namespace Eldelia {
 
 			string[] myArray = myQuery.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-			_Zebra = new string[Enum.GetNames(typeof(SearchType)).Length];
+			_TermsByType = new string[Enum.GetNames(typeof(SearchType)).Length];
 			bool onlyGalleries = myQuery.Contains("galleries") || myQuery.Contains("museums");
 			for (int i = 0; i < myArray.Length; i++) {
 				string originalString = myArray[i];
@@ -465,10 +464,10 @@ namespace Eldelia {
 				if (!MyData.LookUp.ContainsKey(originalString) || MyData.LookUp[originalString].Count == 0) {
 					return;
 				}
-				if (_Zebra[(int)currentSearchType] == null) {
-					_Zebra[(int)currentSearchType] = _Zebra[(int)currentSearchType] + originalString;
+				if (_TermsByType[(int)currentSearchType] == null) {
+					_TermsByType[(int)currentSearchType] = _TermsByType[(int)currentSearchType] + originalString;
 				} else {
-					_Zebra[(int)currentSearchType] = _Zebra[(int)currentSearchType] + "*" + originalString;
+					_TermsByType[(int)currentSearchType] = _TermsByType[(int)currentSearchType] + "*" + originalString;
 				}
 			}
 			if (onlyGalleries) {
@@ -481,7 +480,7 @@ namespace Eldelia {
 			MyData.ShowArtistName = (noArtists != 1);
 			MyData.ShowCityName = (noCities != 1);
 			MyData.ShowCountryName = (noCountries != 1);
-			_ZoomIn = (_Zebra[(int)SearchType.City] != null || _Zebra[(int)SearchType.Gallery] != null || _Zebra[(int)SearchType.SubdivisionCode] != null || _Zebra[(int)SearchType.Subdivision] != null);
+			_ZoomIn = (_TermsByType[(int)SearchType.City] != null || _TermsByType[(int)SearchType.Gallery] != null || _TermsByType[(int)SearchType.SubdivisionCode] != null || _TermsByType[(int)SearchType.Subdivision] != null);
 
 			// Only the first group with terms seeds the collection; every later group narrows it.
 			// Terms inside one group are OR-ed, while separate groups are AND-ed.
@@ -546,12 +545,12 @@ namespace Eldelia {
 		}
 
 		/// <summary>
-		/// True when the cleaned myString equals any of the "*"-separated terms in myPearls.
+		/// True when the cleaned myString equals any of the "*"-separated terms in myTerms.
 		/// </summary>
-		private bool canKeepArt(string myPearls, string myString) {
+		private bool canKeepArt(string myTerms, string myString) {
 			if (myString == null) return false;
-			foreach (string onePea in MyData.Split(myPearls, '*')) {
-				if (MyData.ReplaceDiacritics(MyData.Clean(myString)) == onePea) return true;
+			foreach (string oneTerm in MyData.Split(myTerms, '*')) {
+				if (MyData.ReplaceDiacritics(MyData.Clean(myString)) == oneTerm) return true;
 			}
 			return false;
 		}
@@ -563,24 +562,24 @@ namespace Eldelia {
 		private void grouping(List<SearchType> myChecks) {
 			if (_ArtCollection.Count == 0) {
 				for (int j = 0; j < myChecks.Count; j++) {
-					addToArtCollection(_Zebra[(int)myChecks[j]]);
+					addToArtCollection(_TermsByType[(int)myChecks[j]]);
 				}
 				return;
 			}
-			bool checkIfCheck = false;
+			bool hasTerms = false;
 			for (int j = 0; j < myChecks.Count; j++) {
-				if (_Zebra[(int)myChecks[j]] != null) {
-					checkIfCheck = true;
+				if (_TermsByType[(int)myChecks[j]] != null) {
+					hasTerms = true;
 					break;
 				}
 			}
-			if (!checkIfCheck) return;
+			if (!hasTerms) return;
 
 			for (int i = 0; i < _ArtCollection.Count(); i++) {
 				WorkOfArt woa = _ArtCollection[i];
 				bool keepIt = false;
 				for (int j = 0; j < myChecks.Count; j++) {
-					if (_Zebra[(int)myChecks[j]] != null) {
+					if (_TermsByType[(int)myChecks[j]] != null) {
 						List<string> stringsToCheck = new List<string>();
 						switch (myChecks[j]) {
 						case SearchType.Art: stringsToCheck.Add(woa.Title); stringsToCheck.Add(woa.TitleAlt); break;
@@ -632,7 +631,7 @@ namespace Eldelia {
 						}
 
 						foreach (string s in stringsToCheck) {
-							if (canKeepArt(_Zebra[(int)myChecks[j]], s)) {
+							if (canKeepArt(_TermsByType[(int)myChecks[j]], s)) {
 								keepIt = true;
 								break;
 							}
@@ -656,14 +655,14 @@ namespace Eldelia {
 		/// rather than a tag string.
 		/// </summary>
 		private void groupingTag() {
-			if (_ArtCollection.Count == 0 && _Zebra[(int)SearchType.Tag] != null) {
-				string[] tags = MyData.Split(_Zebra[(int)SearchType.Tag], '*');
+			if (_ArtCollection.Count == 0 && _TermsByType[(int)SearchType.Tag] != null) {
+				string[] tags = MyData.Split(_TermsByType[(int)SearchType.Tag], '*');
 				foreach (string tag in tags) {
 					foreach (int numberKeyWork in MyData.LookUp[tag]) {
 						WorkOfArt woa = MyData.GetWorkOfArt[numberKeyWork];
 						bool canIKeep = true;
 						foreach (string myTag in tags) {
-							if (myTag != "my favorites" || !woa.IsFav()) {
+							if (myTag != MyData.MyFavorites || !woa.IsFav()) {
 								bool foundTag = false;
 								foreach (string workTag in woa.Tags) {
 									if (MyData.Clean(MyData.ReplaceDiacritics(workTag)) == myTag) {
@@ -681,11 +680,11 @@ namespace Eldelia {
 					}
 				}
 				return;
-			} else if (_Zebra[(int)SearchType.Tag] != null) {
+			} else if (_TermsByType[(int)SearchType.Tag] != null) {
 				for (int i = 0; i < _ArtCollection.Count(); i++) {
 					// Find the oddball that contains the tag
 					WorkOfArt woa = _ArtCollection[i];
-					string[] tags = MyData.Split(_Zebra[(int)SearchType.Tag], '*');
+					string[] tags = MyData.Split(_TermsByType[(int)SearchType.Tag], '*');
 					foreach (string tag in tags) {
 						bool foundTag = false;
 						if (tag == MyData.MyFavorites) {
@@ -809,7 +808,7 @@ namespace Eldelia {
 			await dialog.ShowAsync();
 		}
 
-		private async void showMessageSpecific2() {
+		private async void showFavoritesKeys() {
 			string result = "";
 			// Lists only roaming settings whose key starts with "fav", one block per device key.
 			for (int i = 0; i < ApplicationData.Current.RoamingSettings.Values.Count; i++) {
@@ -830,7 +829,7 @@ namespace Eldelia {
 			await dialog.ShowAsync();
 		}
 
-		private async void showMessageSpecific3() {
+		private async void showOtherKeys() {
 			string result = "";
 			foreach (KeyValuePair<string, object> kvp in ApplicationData.Current.RoamingSettings.Values) {
 

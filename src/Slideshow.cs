@@ -1713,11 +1713,11 @@ namespace Eldelia
                 // Show-favourites stays enabled only while the favourites list is non-empty.
                 MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = (MyData.LookUp[MyData.MyFavorites].Count > 0);
 
-                if (MyData.Zebra != null)
+                if (MyData.ArtStrips != null)
                 {
-                    if (MyData.Zebra.ContainsKey(ArtID))
+                    if (MyData.ArtStrips.ContainsKey(ArtID))
                     {
-                        MyData.Zebra[ArtID].ChangeBullet();
+                        MyData.ArtStrips[ArtID].ChangeBullet();
                     }
                 }
             }
@@ -1728,11 +1728,11 @@ namespace Eldelia
                 Iso.AddFav(ArtID);
                 MyData.MyMainPage.MySearchStrip.btnShowFavoritesIsEnabled = true;
 
-                if (MyData.Zebra != null)
+                if (MyData.ArtStrips != null)
                 {
-                    if (MyData.Zebra.ContainsKey(ArtID))
+                    if (MyData.ArtStrips.ContainsKey(ArtID))
                     {
-                        MyData.Zebra[ArtID].ChangeBullet();
+                        MyData.ArtStrips[ArtID].ChangeBullet();
                     }
                 }
             }
@@ -1837,7 +1837,7 @@ namespace Eldelia
 
         private void btnClose_PointerExited(object sender, PointerRoutedEventArgs e)
         {
-            btnClose.Foreground = MyData.SlothBrush;
+            btnClose.Foreground = MyData.CloseButtonBrush;
             MyData.ChangeCursorIcon(false);
         }
 
