@@ -50,19 +50,19 @@ namespace Eldelia
 
                 if (hostTheme == "High Contrast #1")
                 {
-                    MyData.HighContrastValue = 1;
+                    MyData.HighContrastValue = MyData.HighContrastStyle.Yellow;
                 }
                 else if (hostTheme == "High Contrast #2")
                 {
-                    MyData.HighContrastValue = 2;
+                    MyData.HighContrastValue = MyData.HighContrastStyle.Green;
                 }
                 else if (hostTheme == "High Contrast Black")
                 {
-                    MyData.HighContrastValue = 3;
+                    MyData.HighContrastValue = MyData.HighContrastStyle.White;
                 }
                 else if (hostTheme == "High Contrast White")
                 {
-                    MyData.HighContrastValue = 4;
+                    MyData.HighContrastValue = MyData.HighContrastStyle.Black;
                 }
             }
         }
@@ -137,31 +137,31 @@ namespace Eldelia
             {
                 switch (MyData.HighContrastValue)
                 {
-                    case 0:
+                    case MyData.HighContrastStyle.Standard:
                         Resources.MergedDictionaries.RemoveAt(2);
                         Resources.MergedDictionaries.RemoveAt(2);
                         Resources.MergedDictionaries.RemoveAt(2);
                         Resources.MergedDictionaries.RemoveAt(2);
                         break;
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         Resources.MergedDictionaries.RemoveAt(3);
                         Resources.MergedDictionaries.RemoveAt(3);
                         Resources.MergedDictionaries.RemoveAt(3);
                         Resources.MergedDictionaries.RemoveAt(1);
                        break;
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         Resources.MergedDictionaries.RemoveAt(4);
                         Resources.MergedDictionaries.RemoveAt(4);
                         Resources.MergedDictionaries.RemoveAt(1);
                         Resources.MergedDictionaries.RemoveAt(1);
                        break;
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         Resources.MergedDictionaries.RemoveAt(5);
                         Resources.MergedDictionaries.RemoveAt(1);
                         Resources.MergedDictionaries.RemoveAt(1);
                         Resources.MergedDictionaries.RemoveAt(1);
                          break;
-                    case 4:
+                    case MyData.HighContrastStyle.Black:
                         Resources.MergedDictionaries.RemoveAt(1);
                         Resources.MergedDictionaries.RemoveAt(1);
                         Resources.MergedDictionaries.RemoveAt(1);

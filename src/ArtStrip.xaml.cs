@@ -94,7 +94,7 @@ namespace Eldelia
             #endregion
 
             #region Art Text Here
-            txtArt.Text = iWorkOfArt.Title2;
+            txtArt.Text = iWorkOfArt.DisplayTitle;
             #endregion
 
             #region Artist Text here

@@ -380,7 +380,7 @@ namespace Eldelia
             txtGallery.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
             panelPlaces.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
 
-            txtName.Text = _MyWorkOfArt.Title2;
+            txtName.Text = _MyWorkOfArt.DisplayTitle;
 
             // As in the info box: one artist by display name, two as "A & B" with the second name
             // tappable through txtArtist's handlers, three or more as "A et al.", then the

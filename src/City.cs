@@ -58,8 +58,7 @@ namespace Eldelia
             if (Name.Equals("Jerusalem")) return new Country("Israel/Palestine", "Israeli", _Country);
             else if (Subdivision == "Crimea")
             {
-                string market = MyData.Market;
-                if (market == "ru-RU") return _Country;
+                if (MyData.Market == "ru-RU") return _Country;
                 else return new Country("Ukraine/Russia","Ukrainian", _Country);
             }
             else return _Country;

@@ -122,7 +122,7 @@ namespace Eldelia
         /// </summary>
         private async Task fillInfoBox()
         {
-            txtName.Text = _MyWorkOfArt.Title2;
+            txtName.Text = _MyWorkOfArt.DisplayTitle;
 
             addImage();
 

@@ -685,15 +685,15 @@ namespace Eldelia
         {
             switch (MyData.HighContrastValue)
             {
-                case 0:
+                case HighContrastStyle.Standard:
                     return primary ? MyData.WhiteBrush : MyData.ThemeBrush;
-                case 1:
+                case HighContrastStyle.Yellow:
                     return primary ? MyData.YellowBrush : MyData.GreenBrush;
-                case 2:
+                case HighContrastStyle.Green:
                     return primary ? MyData.LumGreenBrush : MyData.BlueBrush;
-                case 3:
+                case HighContrastStyle.White:
                     return primary ? MyData.WhiteBrush : MyData.CyanBrush;
-                case 4:
+                case HighContrastStyle.Black:
                     return primary ? MyData.WhiteBrush : MyData.PurpleBrush;
             }
             return null;

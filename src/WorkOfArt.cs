@@ -175,7 +175,7 @@ namespace Eldelia
             }
         }
 
-        public string Title2
+        public string DisplayTitle
         {
             get
             {
