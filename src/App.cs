@@ -245,7 +245,7 @@ namespace Eldelia
         {
             try
             {
-                MyData.MyMainPage.MyMap.Children.Remove(MyData.MyMainPage._MyWeasel);
+                MyData.MyMainPage.MyMap.Children.Remove(MyData.MyMainPage._MyPlaceMarker);
             }
             catch { }
 

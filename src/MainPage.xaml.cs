@@ -42,7 +42,7 @@ namespace Eldelia
         public List<Custompin> _AllMyPins;
         public bool IsNarrow = false;
         public Gallery fool;
-        public Weasel _MyWeasel;
+        public PlaceMarker _MyPlaceMarker;
         public Slideshow MyScreenSaver;
         #region "Clue"
         private const string Hello = "hello";
@@ -54,7 +54,7 @@ namespace Eldelia
 
             MyData.MyMainPage = this;
             _PreviousSearches = new List<String>();
-            _MyWeasel = new Weasel();
+            _MyPlaceMarker = new PlaceMarker();
             _MyNamePlate = new NamePlate();
             MyScreenSaver = new Slideshow();
 
@@ -542,9 +542,9 @@ namespace Eldelia
         #region "Sure, but who's that?"
         private async void pin_tapped(object sender, TappedRoutedEventArgs e)
         {
-            if (this.myMap.Children.Contains(_MyWeasel))
+            if (this.myMap.Children.Contains(_MyPlaceMarker))
             {
-                _MyWeasel.HideMe();
+                _MyPlaceMarker.HideMe();
             }
 
             Custompin myPin = sender as Custompin;
@@ -1223,14 +1223,14 @@ namespace Eldelia
             if (MyData.DontShowIt)
                 return;
 
-            // A tap while an info box is still up, or while the Weasel marker is showing, only
+            // A tap while an info box is still up, or while the place marker is showing, only
             // closes that one and does not place a new marker.
             if (MyData.MyInfoBox != null) return;
 
-            if (this.myMap.Children.Contains(_MyWeasel) == true)
+            if (this.myMap.Children.Contains(_MyPlaceMarker) == true)
             {
 
-                _MyWeasel.HideMe();
+                _MyPlaceMarker.HideMe();
 
                 return;
             }
@@ -1245,14 +1245,14 @@ namespace Eldelia
 
             double longitude = tappedLocation.Longitude;
 
-            _MyWeasel.ShowMe(0, 0, latitude, longitude);
+            _MyPlaceMarker.ShowMe(0, 0, latitude, longitude);
 
-            MapLayer.SetPosition(_MyWeasel, tappedLocation);
-            // The Weasel is a single reused control that is added to the map only once; later taps
+            MapLayer.SetPosition(_MyPlaceMarker, tappedLocation);
+            // The PlaceMarker is a single reused control that is added to the map only once; later taps
             // just move it.
-            if (this.myMap.Children.Contains(_MyWeasel)) return;
+            if (this.myMap.Children.Contains(_MyPlaceMarker)) return;
 
-            this.myMap.Children.Add(_MyWeasel);
+            this.myMap.Children.Add(_MyPlaceMarker);
         }
 
         private void myMap_RightTapped(object sender, RightTappedRoutedEventArgs e)
@@ -1262,9 +1262,9 @@ namespace Eldelia
         #region "In our Silver Rememberings Brightley Shone"
         private void mySuperGrid_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            if (this.myMap.Children.Contains(_MyWeasel) == true)
+            if (this.myMap.Children.Contains(_MyPlaceMarker) == true)
             {
-                _MyWeasel.HideMe();
+                _MyPlaceMarker.HideMe();
             }
         }
 

@@ -59,7 +59,7 @@ namespace Eldelia
         public const string StorageConnectionString = "UseDevelopmentStorage=true";
 
         /// <summary>
-        /// Bing Maps key for the REST Locations service (reverse geocoding in Weasel), a placeholder
+        /// Bing Maps key for the REST Locations service (reverse geocoding in PlaceMarker), a placeholder
         /// like the map control's Credentials in MainPage.xaml.
         /// </summary>
         public const string RevKey = "YOUR_BING_MAPS_KEY";

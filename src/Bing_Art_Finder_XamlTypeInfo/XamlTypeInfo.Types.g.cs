@@ -514,7 +514,7 @@ namespace Eldelia.Bing_Art_Finder_XamlTypeInfo
             case 56:
                 {
                     var type = new global::Eldelia.Bing_Art_Finder_XamlTypeInfo.XamlUserType(this, typeName, userType, GetXamlTypeByName("Windows.UI.Xaml.Controls.UserControl"));
-                    type.Activator = Activate_56_Weasel;
+                    type.Activator = Activate_56_PlaceMarker;
                     type.SetIsLocalType();
                     xamlType = type;
                 }

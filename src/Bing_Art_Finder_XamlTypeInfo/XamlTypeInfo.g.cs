@@ -166,7 +166,7 @@ namespace Eldelia.Bing_Art_Finder_XamlTypeInfo
             _typeNameTable[53] = "Bing.Maps.MapViewRestriction";
             _typeNameTable[54] = "Eldelia.Minimap";
             _typeNameTable[55] = "Eldelia.Suggestion";
-            _typeNameTable[56] = "Eldelia.Weasel";
+            _typeNameTable[56] = "Eldelia.PlaceMarker";
             _typeNameTable[57] = "Eldelia.Warning";
             _typeNameTable[58] = "Eldelia.Sample";
             _typeNameTable[59] = "Eldelia.HomeSamplesShort";
@@ -276,7 +276,7 @@ namespace Eldelia.Bing_Art_Finder_XamlTypeInfo
             _typeTable[53] = typeof(global::Bing.Maps.MapViewRestriction);
             _typeTable[54] = typeof(global::Eldelia.Minimap);
             _typeTable[55] = typeof(global::Eldelia.Suggestion);
-            _typeTable[56] = typeof(global::Eldelia.Weasel);
+            _typeTable[56] = typeof(global::Eldelia.PlaceMarker);
             _typeTable[57] = typeof(global::Eldelia.Warning);
             _typeTable[58] = typeof(global::Eldelia.Sample);
             _typeTable[59] = typeof(global::Eldelia.HomeSamplesShort);
@@ -393,7 +393,7 @@ namespace Eldelia.Bing_Art_Finder_XamlTypeInfo
         private object Activate_50_DirectionsUIEventManager() { return new global::Bing.Maps.Directions.DirectionsUIEventManager(); }
         private object Activate_51_DirectionsRenderOptions() { return new global::Bing.Maps.Directions.DirectionsRenderOptions(); }
         private object Activate_54_Minimap() { return new global::Eldelia.Minimap(); }
-        private object Activate_56_Weasel() { return new global::Eldelia.Weasel(); }
+        private object Activate_56_PlaceMarker() { return new global::Eldelia.PlaceMarker(); }
         private object Activate_57_Warning() { return new global::Eldelia.Warning(); }
         private object Activate_58_Sample() { return new global::Eldelia.Sample(); }
         private object Activate_59_HomeSamplesShort() { return new global::Eldelia.HomeSamplesShort(); }

@@ -14,13 +14,13 @@ using Windows.UI.Xaml.Media.Animation;
 
 namespace Eldelia
 {
-    public sealed partial class Weasel : UserControl
+    public sealed partial class PlaceMarker : UserControl
     {
 
         bool press1 = false;
         bool press2 = false;
 
-        public Weasel()
+        public PlaceMarker()
         {
             this.InitializeComponent();
 
