@@ -103,7 +103,7 @@ namespace Eldelia
             // Value 3 changes only the buttons and the failure strip.
             switch (MyData.HighContrastValue)
             {
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     btnWikiArtist.Style = Application.Current.Resources["AlignLeftAppBarButtonStyle67"] as Style;
                     btnGallery.Style = Application.Current.Resources["AlignLeftAppBarButtonStyle67"] as Style;
                     txtName.Foreground = MyData.YellowBrush;
@@ -122,7 +122,7 @@ namespace Eldelia
                     myBorder2.BorderBrush = MyData.YellowBrush;
                     myBorder3.BorderBrush = MyData.YellowBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     btnWikiArtist.Style = Application.Current.Resources["AlignLeftAppBarButtonStyle99"] as Style;
                     btnGallery.Style = Application.Current.Resources["AlignLeftAppBarButtonStyle99"] as Style;
                     txtName.Foreground = MyData.LumGreenBrush;
@@ -141,7 +141,7 @@ namespace Eldelia
                     myBorder2.BorderBrush = MyData.LumGreenBrush;
                     myBorder3.BorderBrush = MyData.LumGreenBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     btnWikiArtist.Style = Application.Current.Resources["AlignLeftAppBarButtonStyle101"] as Style;
                     btnGallery.Style = Application.Current.Resources["AlignLeftAppBarButtonStyle101"] as Style;
                     failedLoadingStrip.Background = MyData.GetTextColor(false);
@@ -183,17 +183,17 @@ namespace Eldelia
 
             switch (MyData.HighContrastValue)
             {
-                case 0:
-                case 4:
+                case MyData.HighContrastStyle.Standard:
+                case MyData.HighContrastStyle.Black:
                     myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinus : _MyStarPlus);
                     break;
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinusYellow : _MyStarPlusYellow);
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinusGreen : _MyStarPlusGreen);
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     myButtonGrid.Children.Add(_MyWorkOfArt.IsFav() ? (Page)_MyStarMinusCyan : _MyStarPlusCyan);
                     break;
             }
@@ -551,20 +551,20 @@ namespace Eldelia
             {
                 switch (MyData.HighContrastValue)
                 {
-                    case 0:
-                    case 4:
+                    case MyData.HighContrastStyle.Standard:
+                    case MyData.HighContrastStyle.Black:
                         _MyStarMinus.IsEnabled = !disable;
                         _MyStarMinus.myMINUSFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         break;
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         _MyStarMinusYellow.IsEnabled = !disable;
                         _MyStarMinusYellow.myMINUSFILL(disable ? MyData.DirtyYellowBrush : MyData.YellowBrush);
                         break;
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         _MyStarMinusGreen.IsEnabled = !disable;
                         _MyStarMinusGreen.myMINUSFILL(disable ? MyData.DirtyGreenBrush : MyData.LumGreenBrush);
                         break;
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         _MyStarMinusCyan.IsEnabled = !disable;
                         _MyStarMinusCyan.myMINUSFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         break;
@@ -574,20 +574,20 @@ namespace Eldelia
             {
                 switch (MyData.HighContrastValue)
                 {
-                    case 0:
-                    case 4:
+                    case MyData.HighContrastStyle.Standard:
+                    case MyData.HighContrastStyle.Black:
                         _MyStarPlus.IsEnabled = !disable;
                         _MyStarPlus.myPOLYGONFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         break;
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         _MyStarPlusYellow.IsEnabled = !disable;
                         _MyStarPlusYellow.myPOLYGONFILL(disable ? MyData.DirtyYellowBrush : MyData.YellowBrush);
                         break;
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         _MyStarPlusGreen.IsEnabled = !disable;
                         _MyStarPlusGreen.myPOLYGONFILL(disable ? MyData.DirtyGreenBrush : MyData.LumGreenBrush);
                         break;
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         _MyStarPlusCyan.myPOLYGONFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         _MyStarPlusCyan.IsEnabled = !disable;
                         break;
@@ -614,23 +614,23 @@ namespace Eldelia
 
                 switch (MyData.HighContrastValue)
                 {
-                    case 0:
-                    case 4:
+                    case MyData.HighContrastStyle.Standard:
+                    case MyData.HighContrastStyle.Black:
                         myButtonGrid.Children.Remove(_MyStarPlus);
                         myButtonGrid.Children.Add(_MyStarMinus);
                         Grid.SetColumn(_MyStarMinus, 4);
                         break;
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         myButtonGrid.Children.Remove(_MyStarPlusYellow);
                         myButtonGrid.Children.Add(_MyStarMinusYellow);
                         Grid.SetColumn(_MyStarMinusYellow, 4);
                         break;
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         myButtonGrid.Children.Remove(_MyStarPlusGreen);
                         myButtonGrid.Children.Add(_MyStarMinusGreen);
                         Grid.SetColumn(_MyStarMinusGreen, 4);
                         break;
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         myButtonGrid.Children.Remove(_MyStarPlusCyan);
                         myButtonGrid.Children.Add(_MyStarMinusCyan);
                         Grid.SetColumn(_MyStarMinusCyan, 4);
@@ -689,23 +689,23 @@ namespace Eldelia
         {
             switch (MyData.HighContrastValue)
             {
-                case 0:
-                case 4:
+                case MyData.HighContrastStyle.Standard:
+                case MyData.HighContrastStyle.Black:
                     myButtonGrid.Children.Remove(_MyStarMinus);
                     myButtonGrid.Children.Add(_MyStarPlus);
                     Grid.SetColumn(_MyStarPlus, 4);
                     break;
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     myButtonGrid.Children.Remove(_MyStarMinusYellow);
                     myButtonGrid.Children.Add(_MyStarPlusYellow);
                     Grid.SetColumn(_MyStarPlusYellow, 4);
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     myButtonGrid.Children.Remove(_MyStarMinusGreen);
                     myButtonGrid.Children.Add(_MyStarPlusGreen);
                     Grid.SetColumn(_MyStarPlusGreen, 4);
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     myButtonGrid.Children.Remove(_MyStarMinusCyan);
                     myButtonGrid.Children.Add(_MyStarPlusCyan);
                     Grid.SetColumn(_MyStarPlusCyan, 4);
@@ -722,23 +722,23 @@ namespace Eldelia
 
             switch (MyData.HighContrastValue)
             {
-                case 0:
-                case 4:
+                case MyData.HighContrastStyle.Standard:
+                case MyData.HighContrastStyle.Black:
                     myButtonGrid.Children.Remove(_MyStarMinus);
                     myButtonGrid.Children.Add(_MyStarPlus);
                     Grid.SetColumn(_MyStarPlus, 4);
                     break;
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     myButtonGrid.Children.Remove(_MyStarMinusYellow);
                     myButtonGrid.Children.Add(_MyStarPlusYellow);
                     Grid.SetColumn(_MyStarPlusYellow, 4);
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     myButtonGrid.Children.Remove(_MyStarMinusGreen);
                     myButtonGrid.Children.Add(_MyStarPlusGreen);
                     Grid.SetColumn(_MyStarPlusGreen, 4);
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     myButtonGrid.Children.Remove(_MyStarMinusCyan);
                     myButtonGrid.Children.Add(_MyStarPlusCyan);
                     Grid.SetColumn(_MyStarPlusCyan, 4);
@@ -950,20 +950,20 @@ namespace Eldelia
             {
                 switch (MyData.HighContrastValue)
                 {
-                    case 0:
-                    case 4:
+                    case MyData.HighContrastStyle.Standard:
+                    case MyData.HighContrastStyle.Black:
                         _MyStarMinus.IsEnabled = true;
                         _MyStarMinus.myMINUSFILL(MyData.WhiteBrush);
                         break;
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         _MyStarMinusYellow.IsEnabled = true;
                         _MyStarMinusYellow.myMINUSFILL(MyData.YellowBrush);
                         break;
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         _MyStarMinusGreen.IsEnabled = true;
                         _MyStarMinusGreen.myMINUSFILL(MyData.LumGreenBrush);
                         break;
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         _MyStarMinusCyan.IsEnabled = true;
                         _MyStarMinusCyan.myMINUSFILL(MyData.WhiteBrush);
                         break;
@@ -973,20 +973,20 @@ namespace Eldelia
             {
                 switch (MyData.HighContrastValue)
                 {
-                    case 0:
-                    case 4:
+                    case MyData.HighContrastStyle.Standard:
+                    case MyData.HighContrastStyle.Black:
                         _MyStarPlus.IsEnabled = true;
                         _MyStarPlus.myPOLYGONFILL(MyData.WhiteBrush);
                         break;
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         _MyStarPlusYellow.IsEnabled = true;
                         _MyStarPlusYellow.myPOLYGONFILL(MyData.YellowBrush);
                         break;
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         _MyStarPlusGreen.IsEnabled = true;
                         _MyStarPlusGreen.myPOLYGONFILL(MyData.LumGreenBrush);
                         break;
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         _MyStarPlusCyan.myPOLYGONFILL(MyData.WhiteBrush);
                         _MyStarPlusCyan.IsEnabled = true;
                         break;

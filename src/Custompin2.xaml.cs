@@ -174,10 +174,10 @@ namespace Eldelia
             // value outside 0 to 4 also falls through unchanged.
             switch (MyData.HighContrastValue)
             {
-                case 0:
+                case MyData.HighContrastStyle.Standard:
                     break;
 
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     myNub.Fill = MyData.BlackBrush;
                     myArrow.Fill = MyData.BlackBrush;
                     txtPin.Foreground = MyData.YellowBrush;
@@ -187,7 +187,7 @@ namespace Eldelia
                     myCrescent.Stroke = MyData.YellowBrush;
                     break;
 
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     myNub.Fill = MyData.BlackBrush;
                     myArrow.Fill = MyData.BlackBrush;
                     txtPin.Foreground = MyData.LumGreenBrush;
@@ -196,7 +196,7 @@ namespace Eldelia
                     myCrescent.Stroke = MyData.LumGreenBrush;
                     break;
 
-                case 3:
+                case MyData.HighContrastStyle.White:
                     myNub.Fill = MyData.BlackBrush;
                     myArrow.Fill = MyData.BlackBrush;
                     txtPin.Foreground = MyData.WhiteBrush;
@@ -205,7 +205,7 @@ namespace Eldelia
                     myCrescent.Stroke = MyData.WhiteBrush;
                     break;
 
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     myNub.Fill = MyData.WhiteBrush;
                     myArrow.Fill = MyData.WhiteBrush;
                     txtPin.Foreground = MyData.BlackBrush;
@@ -257,7 +257,7 @@ namespace Eldelia
         {
             switch (MyData.HighContrastValue)
             {
-                case 0:
+                case MyData.HighContrastStyle.Standard:
                     myNub.Fill = (invertColors) ? MyData.WhiteBrush : MyData.ThemeBrush;
                     myCrescent.Stroke = (invertColors) ? MyData.ThemeBrush : MyData.SilverBrush;
                     myArrow.Fill = (invertColors) ? MyData.WhiteBrush : MyData.ThemeBrush;
@@ -266,7 +266,7 @@ namespace Eldelia
                     break;
 
 
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     myNub.Fill = (invertColors) ? MyData.GreenBrush : MyData.BlackBrush;
                     // Both branches give yellow, so in scheme 1 only the fill and text change when
                     // highlighting.
@@ -276,7 +276,7 @@ namespace Eldelia
                     txtPin.Foreground = (invertColors) ? MyData.WhiteBrush : MyData.YellowBrush;
                     break;
 
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     myNub.Fill = (invertColors) ? MyData.BlueBrush : MyData.BlackBrush;
                     myCrescent.Stroke = MyData.LumGreenBrush;
                     myArrow.Fill = (invertColors) ? MyData.BlueBrush : MyData.BlackBrush;
@@ -284,7 +284,7 @@ namespace Eldelia
                     txtPin.Foreground = (invertColors) ? MyData.WhiteBrush : MyData.LumGreenBrush;
                     break;
 
-                case 3:
+                case MyData.HighContrastStyle.White:
                     myNub.Fill = (invertColors) ? MyData.CyanBrush : MyData.BlackBrush;
                     myCrescent.Stroke = (invertColors) ? MyData.BlackBrush : MyData.WhiteBrush;
                     myArrow.Fill = (invertColors) ? MyData.CyanBrush : MyData.BlackBrush;
@@ -295,7 +295,7 @@ namespace Eldelia
 
                 // Scheme 4 leaves the crescent and arrow strokes as they are, so they stay black
                 // whether the pin is highlighted or not.
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     myNub.Fill = (invertColors) ? MyData.PurpleBrush : MyData.WhiteBrush;
                     myArrow.Fill = (invertColors) ? MyData.PurpleBrush : MyData.WhiteBrush;
                     txtPin.Foreground = (invertColors) ? MyData.WhiteBrush : MyData.BlackBrush;
@@ -333,29 +333,29 @@ namespace Eldelia
                 {
                     // Scheme 0 shows a press by greying the fill. This is not undone here;
                     // restoring it is left to invert or a later redraw.
-                    case 0:
+                    case MyData.HighContrastStyle.Standard:
                         myNub.Fill = MyData.LightGrayBrush;
                         myArrow.Fill = MyData.LightGrayBrush;
                         break;
 
                     // High-contrast schemes dim the number instead of recolouring it, and also put
                     // the name plate into its pressed state.
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         txtPin.Opacity = 0.7;
                         MyData.MyMainPage._MyNamePlate.pressedHighContrast();
                         break;
 
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         txtPin.Opacity = 0.7;
                         MyData.MyMainPage._MyNamePlate.pressedHighContrast();
                         break;
 
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         txtPin.Opacity = 0.7;
                         MyData.MyMainPage._MyNamePlate.pressedHighContrast();
                         break;
 
-                    case 4:
+                    case MyData.HighContrastStyle.Black:
                         txtPin.Opacity = 0.7;
                         MyData.MyMainPage._MyNamePlate.pressedHighContrast();
                         break;

@@ -17,22 +17,22 @@ namespace Eldelia
             // edged with the background colour.
             switch (MyData.HighContrastValue)
             {
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     myDot.Fill = MyData.YellowBrush;
                     myDot.Stroke = MyData.BlackBrush;
                     myRing.Stroke = MyData.YellowBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     myDot.Fill = MyData.LumGreenBrush;
                     myDot.Stroke = MyData.BlackBrush;
                     myRing.Stroke = MyData.LumGreenBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     myDot.Fill = MyData.WhiteBrush;
                     myDot.Stroke = MyData.BlackBrush;
                     myRing.Stroke = MyData.WhiteBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     myDot.Fill = MyData.BlackBrush;
                     myDot.Stroke = MyData.WhiteBrush;
                     myRing.Stroke = MyData.BlackBrush;

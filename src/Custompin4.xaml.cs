@@ -15,19 +15,19 @@ namespace Eldelia
             // Same colours as the main map's pulser (Custompin3).
             switch (MyData.HighContrastValue)
             {
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     myDot.Fill = MyData.YellowBrush;
                     myDot.Stroke = MyData.BlackBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     myDot.Fill = MyData.LumGreenBrush;
                     myDot.Stroke = MyData.BlackBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     myDot.Fill = MyData.WhiteBrush;
                     myDot.Stroke = MyData.BlackBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     myDot.Fill = MyData.BlackBrush;
                     myDot.Stroke = MyData.WhiteBrush;
                     break;

@@ -58,9 +58,9 @@ namespace Eldelia
             // foreground colour. Scheme 4 uses black on white.
             switch (MyData.HighContrastValue)
             {
-                case 0:
+                case MyData.HighContrastStyle.Standard:
                     break;
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     mainGrid.Background = MyData.BlackBrush;
                     txtGallery.Foreground = MyData.YellowBrush;
                     txtCity.Foreground = MyData.YellowBrush;
@@ -68,7 +68,7 @@ namespace Eldelia
                     myNub.Stroke = MyData.YellowBrush;
                     myNub.Fill = MyData.BlackBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     mainGrid.Background = MyData.BlackBrush;
                     txtGallery.Foreground = MyData.LumGreenBrush;
                     txtCity.Foreground = MyData.LumGreenBrush;
@@ -76,7 +76,7 @@ namespace Eldelia
                     myNub.Stroke = MyData.LumGreenBrush;
                     myNub.Fill = MyData.BlackBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     mainGrid.Background = MyData.BlackBrush;
                     txtGallery.Foreground = MyData.WhiteBrush;
                     txtCity.Foreground = MyData.WhiteBrush;
@@ -84,7 +84,7 @@ namespace Eldelia
                     myNub.Stroke = MyData.WhiteBrush;
                     myNub.Fill = MyData.BlackBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     mainGrid.Background = MyData.WhiteBrush;
                     txtPin.Foreground = MyData.BlackBrush;
                     myNub.Stroke = MyData.BlackBrush;
@@ -264,10 +264,10 @@ namespace Eldelia
             {
                 switch (MyData.HighContrastValue)
                 {
-                    case 0:
+                    case MyData.HighContrastStyle.Standard:
                         mainGrid.Background = MyData.VeryLightGrayBrush2;
                         break;
-                    case 1:
+                    case MyData.HighContrastStyle.Yellow:
                         myNub.Fill = MyData.GreenBrush;
                         mainGrid.Background = MyData.GreenBrush;
                         txtGallery.Foreground = MyData.WhiteBrush;
@@ -275,7 +275,7 @@ namespace Eldelia
                         txtPin.Foreground = MyData.WhiteBrush;
                         myNub.Stroke = MyData.WhiteBrush;
                         break;
-                    case 2:
+                    case MyData.HighContrastStyle.Green:
                         myNub.Fill = MyData.BlueBrush;
                         mainGrid.Background = MyData.BlueBrush;
                         txtGallery.Foreground = MyData.WhiteBrush;
@@ -283,7 +283,7 @@ namespace Eldelia
                         txtPin.Foreground = MyData.WhiteBrush;
                         myNub.Stroke = MyData.WhiteBrush;
                         break;
-                    case 3:
+                    case MyData.HighContrastStyle.White:
                         myNub.Fill = MyData.CyanBrush;
                         mainGrid.Background = MyData.CyanBrush;
                         txtGallery.Foreground = MyData.BlackBrush;
@@ -291,7 +291,7 @@ namespace Eldelia
                         txtPin.Foreground = MyData.BlackBrush;
                         myNub.Stroke = MyData.BlackBrush;
                         break;
-                    case 4:
+                    case MyData.HighContrastStyle.Black:
                         myNub.Fill = MyData.PurpleBrush;
                         mainGrid.Background = MyData.PurpleBrush;
                         txtGallery.Foreground = MyData.WhiteBrush;
@@ -524,12 +524,12 @@ namespace Eldelia
         {
             switch (MyData.HighContrastValue)
             {
-                case 0:
+                case MyData.HighContrastStyle.Standard:
                     mainGrid.Background = invert ? MyData.BlackBrush : MyData.WhiteSmokeBrush;
                     txtGallery.Foreground = invert ? MyData.WhiteBrush : MyData.BlackBrush;
                     txtCity.Foreground = invert ? MyData.WhiteBrush : MyData.BlackBrush;
                     break;
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     mainGrid.Background = invert ? MyData.DarkGrayBrush : MyData.BlackBrush; 
                     txtGallery.Foreground = invert ? MyData.YellowBrush : MyData.YellowBrush;
                     txtCity.Foreground = invert ? MyData.YellowBrush : MyData.YellowBrush;
@@ -537,7 +537,7 @@ namespace Eldelia
                     myNub.Stroke = MyData.YellowBrush;
                     txtPin.Foreground = MyData.YellowBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     mainGrid.Background = invert ? MyData.DarkGrayBrush : MyData.BlackBrush;
                     txtGallery.Foreground = MyData.LumGreenBrush; 
                     txtCity.Foreground = MyData.LumGreenBrush;
@@ -545,7 +545,7 @@ namespace Eldelia
                     myNub.Stroke = MyData.LumGreenBrush;
                     txtPin.Foreground = MyData.LumGreenBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     mainGrid.Background = invert ? MyData.DarkGrayBrush : MyData.BlackBrush;
                     txtGallery.Foreground = MyData.WhiteBrush;
                     txtCity.Foreground = MyData.WhiteBrush;
@@ -553,7 +553,7 @@ namespace Eldelia
                     myNub.Stroke = MyData.WhiteBrush;
                     txtPin.Foreground = MyData.WhiteBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     mainGrid.Background = invert ? MyData.BlackBrush : MyData.WhiteBrush;
                     txtGallery.Foreground = invert ? MyData.WhiteBrush : MyData.BlackBrush;
                     txtCity.Foreground = invert ? MyData.WhiteBrush : MyData.BlackBrush;

@@ -22,13 +22,13 @@ namespace Eldelia
 			// Only the heading colour is changed. Value 0 and value 4 keep the XAML defaults.
 			switch (MyData.HighContrastValue)
 			{
-				case 1:
+				case MyData.HighContrastStyle.Yellow:
 					txtExamples.Foreground = MyData.YellowBrush;
 					break;
-				case 2:
+				case MyData.HighContrastStyle.Green:
 					txtExamples.Foreground = MyData.LumGreenBrush;
 					break;
-				case 3:
+				case MyData.HighContrastStyle.White:
 					txtExamples.Foreground = MyData.WhiteBrush;
 					break;
 			}

@@ -31,8 +31,8 @@ namespace Eldelia
             // Any other value keeps the XAML colours.
             switch (MyData.HighContrastValue)
             {
-                case 1:
-                case 2:
+                case MyData.HighContrastStyle.Yellow:
+                case MyData.HighContrastStyle.Green:
                     txtName.Foreground = MyData.GetTextColor(true);
                     txtArtist.Foreground = MyData.GetTextColor(true);
                     txtCity.Foreground = MyData.GetTextColor(true);
@@ -46,7 +46,7 @@ namespace Eldelia
                     myBorder.BorderBrush = MyData.GetTextColor(true);
                     failedLoadingStrip.Background = MyData.GetTextColor(false);
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     failedLoadingStrip.Background = MyData.GetTextColor(false);
                     txtFailed.Foreground = MyData.BlackBrush;
                     break;

@@ -44,8 +44,7 @@ namespace Eldelia
             public const uint Black = 4;
         }
 
-        // The same values under the names Custompin switches on; Custompin2 draws the same
-        // colours under the literal cases 0 to 4.
+        // The same values under the names Custompin switches on.
         public const uint NotHighContrast = HighContrastStyle.Standard;
         public const uint LegibleYellowOnBlack = HighContrastStyle.Yellow;
         public const uint LegibleTealBlue = HighContrastStyle.Green;

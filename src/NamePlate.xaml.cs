@@ -31,19 +31,19 @@ namespace Eldelia
             // Dark plate normally; in the high-contrast modes the colours of the pins and strips.
             switch (MyData.HighContrastValue)
             {
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     _Background = MyData.BlackBrush;
                     _Foreground = _SecondForeground = MyData.YellowBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     _Background = MyData.BlackBrush;
                     _Foreground = _SecondForeground = MyData.LumGreenBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     _Background = MyData.BlackBrush;
                     _Foreground = _SecondForeground = MyData.WhiteBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     _Background = MyData.WhiteBrush;
                     _Foreground = _SecondForeground = MyData.BlackBrush;
                     break;

@@ -23,16 +23,16 @@ namespace Eldelia
             // changes the background instead of the text.
             switch (MyData.HighContrastValue)
             {
-	            case 1:
+	            case MyData.HighContrastStyle.Yellow:
 		            txtName.Foreground = MyData.YellowBrush;
 		            break;
-	            case 2:
+	            case MyData.HighContrastStyle.Green:
 		            txtName.Foreground = MyData.LumGreenBrush;
 		            break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     txtName.Foreground = MyData.WhiteBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     mainGrid.Background = MyData.WhiteBrush;
                     break;
             }
@@ -69,22 +69,22 @@ namespace Eldelia
             MyData.ChangeCursorIcon(true);
             switch (MyData.HighContrastValue)
             {
-                case 0:
+                case MyData.HighContrastStyle.Standard:
                     mainGrid.Background = MyData.VeryLightGrayBrush2;
                     break;
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     txtName.Foreground = MyData.WhiteBrush;
                     mainGrid.Background = MyData.GreenBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     txtName.Foreground = MyData.WhiteBrush;
                     mainGrid.Background = MyData.BlueBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     txtName.Foreground = MyData.BlackBrush;
                     mainGrid.Background = MyData.CyanBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     txtName.Foreground = MyData.WhiteBrush;
                     mainGrid.Background = MyData.PurpleBrush;
                     break;
@@ -102,22 +102,22 @@ namespace Eldelia
             {
 
 
-                case 0:
+                case MyData.HighContrastStyle.Standard:
                     mainGrid.Background = MyData.WhiteSmokeBrush;
                     break;
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     mainGrid.Background = MyData.BlackBrush;
                     txtName.Foreground = MyData.YellowBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     mainGrid.Background = MyData.BlackBrush;
                     txtName.Foreground = MyData.LumGreenBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     mainGrid.Background = MyData.BlackBrush;
                     txtName.Foreground = MyData.WhiteBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     mainGrid.Background = MyData.WhiteBrush;
                     txtName.Foreground = MyData.BlackBrush;
                     break;

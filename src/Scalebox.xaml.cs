@@ -17,7 +17,7 @@ namespace Eldelia
         {
             this.InitializeComponent();
             // In high contrast mode, every outline and text uses the system text colour.
-            if (MyData.HighContrastValue != 0)
+            if (MyData.HighContrastValue != MyData.HighContrastStyle.Standard)
             {
                 this.myMan.Foreground = MyData.GetTextColor(true);
                 this.myPainting.Stroke = MyData.GetTextColor(true);

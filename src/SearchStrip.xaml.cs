@@ -54,7 +54,7 @@ namespace Eldelia
 
             // Values 1 to 4 each select a matching brush set and button style. Any other value
             // leaves the default XAML styles on the buttons.
-            if(MyData.HighContrastValue == 1)
+            if(MyData.HighContrastValue == MyData.HighContrastStyle.Yellow)
             {
                 myBorder.BorderBrush = MyData.YellowBrush;
                 mySearchStrip.Background = MyData.BlackBrush;
@@ -68,7 +68,7 @@ namespace Eldelia
                 this.btnShowFavorites.Style = Application.Current.Resources["AppBarButtonStyle3Yellow"] as Style;
             }
 
-            else if (MyData.HighContrastValue == 2)
+            else if (MyData.HighContrastValue == MyData.HighContrastStyle.Green)
             {
                 myBorder.BorderBrush = MyData.LumGreenBrush;
                 mySearchStrip.Background = MyData.BlackBrush;
@@ -79,7 +79,7 @@ namespace Eldelia
                 this.btnHome.Style = Application.Current.Resources["AppBarButtonStyle3Green"] as Style;
                 this.btnShowFavorites.Style = Application.Current.Resources["AppBarButtonStyle3Green"] as Style;
             }
-            else if (MyData.HighContrastValue == 3)
+            else if (MyData.HighContrastValue == MyData.HighContrastStyle.White)
             {
                 myBorder.BorderBrush = MyData.WhiteBrush;
                 mySearchStrip.Background = MyData.BlackBrush;
@@ -90,7 +90,7 @@ namespace Eldelia
                 this.btnHome.Style = Application.Current.Resources["AppBarButtonStyle3Cyan"] as Style;
                 this.btnShowFavorites.Style = Application.Current.Resources["AppBarButtonStyle3Cyan"] as Style;
             }
-            else if (MyData.HighContrastValue == 4)
+            else if (MyData.HighContrastValue == MyData.HighContrastStyle.Black)
             {
                 myBorder.BorderBrush = MyData.BlackBrush;
                 mySearchStrip.Background = MyData.WhiteBrush;

@@ -72,7 +72,7 @@ namespace Eldelia
             // from the XAML.
             switch (MyData.HighContrastValue)
             {
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     label.Background = MyData.BlackBrush;
                     txtRadioButtons.Foreground = MyData.YellowBrush;
                     radioButtons.Background = MyData.BlackBrush;
@@ -82,7 +82,7 @@ namespace Eldelia
                     myBorder1.BorderBrush = MyData.YellowBrush;
                     myBorder2.BorderBrush = MyData.YellowBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     label.Background = MyData.BlackBrush;
                     txtRadioButtons.Foreground = MyData.LumGreenBrush;
                     radioButtons.Background = MyData.BlackBrush;
@@ -92,7 +92,7 @@ namespace Eldelia
                     myBorder1.BorderBrush = MyData.LumGreenBrush;
                     myBorder2.BorderBrush = MyData.LumGreenBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     label.Background = MyData.BlackBrush;
                     txtRadioButtons.Foreground = MyData.WhiteBrush;
                     radioButtons.Background = MyData.BlackBrush;
@@ -102,7 +102,7 @@ namespace Eldelia
                     myBorder1.BorderBrush = MyData.WhiteBrush;
                     myBorder2.BorderBrush = MyData.WhiteBrush;
                     break;
-                case 4:
+                case MyData.HighContrastStyle.Black:
                     label.Background = MyData.WhiteBrush;
                     txtRadioButtons.Foreground = MyData.BlackBrush;
                     radioButtons.Background = MyData.WhiteBrush;

@@ -19,13 +19,13 @@ namespace Eldelia
             // Same colours as the home panel's heading; values 0 and 4 keep the XAML defaults.
             switch (MyData.HighContrastValue)
             {
-                case 1:
+                case MyData.HighContrastStyle.Yellow:
                     txtIcon.Foreground = txtWarning.Foreground = MyData.YellowBrush;
                     break;
-                case 2:
+                case MyData.HighContrastStyle.Green:
                     txtIcon.Foreground = txtWarning.Foreground = MyData.LumGreenBrush;
                     break;
-                case 3:
+                case MyData.HighContrastStyle.White:
                     txtIcon.Foreground = txtWarning.Foreground = MyData.WhiteBrush;
                     break;
             }
