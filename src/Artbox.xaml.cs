@@ -554,19 +554,19 @@ namespace Eldelia
                     case MyData.HighContrastStyle.Standard:
                     case MyData.HighContrastStyle.Black:
                         _MyStarMinus.IsEnabled = !disable;
-                        _MyStarMinus.myMINUSFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
+                        _MyStarMinus.SetMinusFill(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         break;
                     case MyData.HighContrastStyle.Yellow:
                         _MyStarMinusYellow.IsEnabled = !disable;
-                        _MyStarMinusYellow.myMINUSFILL(disable ? MyData.DirtyYellowBrush : MyData.YellowBrush);
+                        _MyStarMinusYellow.SetMinusFill(disable ? MyData.DirtyYellowBrush : MyData.YellowBrush);
                         break;
                     case MyData.HighContrastStyle.Green:
                         _MyStarMinusGreen.IsEnabled = !disable;
-                        _MyStarMinusGreen.myMINUSFILL(disable ? MyData.DirtyGreenBrush : MyData.LumGreenBrush);
+                        _MyStarMinusGreen.SetMinusFill(disable ? MyData.DirtyGreenBrush : MyData.LumGreenBrush);
                         break;
                     case MyData.HighContrastStyle.White:
                         _MyStarMinusCyan.IsEnabled = !disable;
-                        _MyStarMinusCyan.myMINUSFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
+                        _MyStarMinusCyan.SetMinusFill(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         break;
                 }
             }
@@ -577,18 +577,18 @@ namespace Eldelia
                     case MyData.HighContrastStyle.Standard:
                     case MyData.HighContrastStyle.Black:
                         _MyStarPlus.IsEnabled = !disable;
-                        _MyStarPlus.myPOLYGONFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
+                        _MyStarPlus.SetPolygonFill(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         break;
                     case MyData.HighContrastStyle.Yellow:
                         _MyStarPlusYellow.IsEnabled = !disable;
-                        _MyStarPlusYellow.myPOLYGONFILL(disable ? MyData.DirtyYellowBrush : MyData.YellowBrush);
+                        _MyStarPlusYellow.SetPolygonFill(disable ? MyData.DirtyYellowBrush : MyData.YellowBrush);
                         break;
                     case MyData.HighContrastStyle.Green:
                         _MyStarPlusGreen.IsEnabled = !disable;
-                        _MyStarPlusGreen.myPOLYGONFILL(disable ? MyData.DirtyGreenBrush : MyData.LumGreenBrush);
+                        _MyStarPlusGreen.SetPolygonFill(disable ? MyData.DirtyGreenBrush : MyData.LumGreenBrush);
                         break;
                     case MyData.HighContrastStyle.White:
-                        _MyStarPlusCyan.myPOLYGONFILL(disable ? MyData.GrayBrush : MyData.WhiteBrush);
+                        _MyStarPlusCyan.SetPolygonFill(disable ? MyData.GrayBrush : MyData.WhiteBrush);
                         _MyStarPlusCyan.IsEnabled = !disable;
                         break;
                 }
@@ -953,19 +953,19 @@ namespace Eldelia
                     case MyData.HighContrastStyle.Standard:
                     case MyData.HighContrastStyle.Black:
                         _MyStarMinus.IsEnabled = true;
-                        _MyStarMinus.myMINUSFILL(MyData.WhiteBrush);
+                        _MyStarMinus.SetMinusFill(MyData.WhiteBrush);
                         break;
                     case MyData.HighContrastStyle.Yellow:
                         _MyStarMinusYellow.IsEnabled = true;
-                        _MyStarMinusYellow.myMINUSFILL(MyData.YellowBrush);
+                        _MyStarMinusYellow.SetMinusFill(MyData.YellowBrush);
                         break;
                     case MyData.HighContrastStyle.Green:
                         _MyStarMinusGreen.IsEnabled = true;
-                        _MyStarMinusGreen.myMINUSFILL(MyData.LumGreenBrush);
+                        _MyStarMinusGreen.SetMinusFill(MyData.LumGreenBrush);
                         break;
                     case MyData.HighContrastStyle.White:
                         _MyStarMinusCyan.IsEnabled = true;
-                        _MyStarMinusCyan.myMINUSFILL(MyData.WhiteBrush);
+                        _MyStarMinusCyan.SetMinusFill(MyData.WhiteBrush);
                         break;
                 }
             }
@@ -976,18 +976,18 @@ namespace Eldelia
                     case MyData.HighContrastStyle.Standard:
                     case MyData.HighContrastStyle.Black:
                         _MyStarPlus.IsEnabled = true;
-                        _MyStarPlus.myPOLYGONFILL(MyData.WhiteBrush);
+                        _MyStarPlus.SetPolygonFill(MyData.WhiteBrush);
                         break;
                     case MyData.HighContrastStyle.Yellow:
                         _MyStarPlusYellow.IsEnabled = true;
-                        _MyStarPlusYellow.myPOLYGONFILL(MyData.YellowBrush);
+                        _MyStarPlusYellow.SetPolygonFill(MyData.YellowBrush);
                         break;
                     case MyData.HighContrastStyle.Green:
                         _MyStarPlusGreen.IsEnabled = true;
-                        _MyStarPlusGreen.myPOLYGONFILL(MyData.LumGreenBrush);
+                        _MyStarPlusGreen.SetPolygonFill(MyData.LumGreenBrush);
                         break;
                     case MyData.HighContrastStyle.White:
-                        _MyStarPlusCyan.myPOLYGONFILL(MyData.WhiteBrush);
+                        _MyStarPlusCyan.SetPolygonFill(MyData.WhiteBrush);
                         _MyStarPlusCyan.IsEnabled = true;
                         break;
                 }

@@ -40,7 +40,7 @@ namespace Eldelia
         /// <summary>
         /// Sets the minus shape's fill only; hover changes the outlines and patch fill.
         /// </summary>
-        public void myMINUSFILL(Brush myBrush)
+        public void SetMinusFill(Brush myBrush)
         {
             myMinus.Fill = myBrush;
         }

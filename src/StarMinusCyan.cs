@@ -35,7 +35,7 @@ namespace Eldelia
         /// <summary>
         /// Lets a host recolour the minus; the next exited call overwrites it with white.
         /// </summary>
-        public void myMINUSFILL(Brush myBrush)
+        public void SetMinusFill(Brush myBrush)
         {
             myMinus.Fill = myBrush;
         }

@@ -45,7 +45,7 @@ namespace Eldelia
         /// <summary>
         /// Lets a host recolour the minus; the next exited call overwrites it with luminous green.
         /// </summary>
-        public void myMINUSFILL(Brush myBrush)
+        public void SetMinusFill(Brush myBrush)
         {
             myMinus.Fill = myBrush;
         }

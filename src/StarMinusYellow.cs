@@ -44,7 +44,7 @@ namespace Eldelia
         /// <summary>
         /// Lets a host recolour the minus; the next exited call overwrites it with yellow.
         /// </summary>
-        public void myMINUSFILL(Brush myBrush)
+        public void SetMinusFill(Brush myBrush)
         {
             myMinus.Fill = myBrush;
         }

@@ -35,7 +35,7 @@ namespace Eldelia
         /// <summary>
         /// Lets the owner colour the star fill, for example to show favourite state.
         /// </summary>
-        public void myPOLYGONFILL(Brush myBrush)
+        public void SetPolygonFill(Brush myBrush)
         {
             myPolygon.Fill = myBrush;
         }

@@ -31,7 +31,7 @@ namespace Eldelia
         /// <summary>
         /// Lets a host recolour the plus; the next pointer exit resets it to white.
         /// </summary>
-        public void myPOLYGONFILL(Brush myBrush)
+        public void SetPolygonFill(Brush myBrush)
         {
             myPlus.Fill = myBrush;
         }

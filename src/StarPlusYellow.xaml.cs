@@ -32,13 +32,13 @@ namespace Eldelia
         void showArrow(object sender, PointerRoutedEventArgs e)
         {
             // Leaving the star restores black and yellow, which overwrites any fill set through
-            // myPOLYGONFILL.
+            // SetPolygonFill.
             myPolygon.Stroke = MyData.BlackBrush;
             myPolygon.Fill = MyData.YellowBrush;
             MyData.ChangeCursorIcon(false);
         }
 
-        public void myPOLYGONFILL(Brush myBrush)
+        public void SetPolygonFill(Brush myBrush)
         {
             myPolygon.Fill = myBrush;
         }
