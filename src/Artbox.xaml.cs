@@ -236,7 +236,7 @@ namespace Eldelia
             // instead of drawn.
             if (_MyWorkOfArt.Height != 0)
             {
-                myScalebox.doIt(_MyWorkOfArt.Height, _MyWorkOfArt.Width);
+                myScalebox.ShowPainting(_MyWorkOfArt.Height, _MyWorkOfArt.Width);
             }
             else
             {

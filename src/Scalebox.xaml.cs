@@ -28,11 +28,11 @@ namespace Eldelia
             }
         }
 
-        public void doIt(double heightPaintingMM, double widthPaintingMM)
+        public void ShowPainting(double heightPaintingMM, double widthPaintingMM)
         {
             _HeightPaintingMM = heightPaintingMM;
             _WidthPaintingMM = widthPaintingMM;
-            bonus();
+            SizePainting();
             this.fadeIn.Begin();
         }
 
@@ -41,7 +41,7 @@ namespace Eldelia
             this.fadeOut.Begin();
         }
 
-        private void bonus()
+        private void SizePainting()
         {
             // Small paintings get a thin outline and no hook.
             if (((_HeightPaintingMM < 250) || (_WidthPaintingMM < 300)))
