@@ -1480,7 +1480,7 @@ namespace Eldelia
             double h = r.Height;
             double w = r.Width;
 
-            double cal = ((double)w) / ((double)h);
+            double cal = w / h;
 
 
             int x;

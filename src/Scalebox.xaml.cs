@@ -142,10 +142,10 @@ namespace Eldelia
                 // multiplier is 55, so the font size stays 60.
                 deltaMeter = DeltaHeight / _HeightPaintingMM;
                 double multiplier = deltaMeter * iconHeight;
-                this.myMan.FontSize = (double)60 * multiplier / meterSquare;
+                this.myMan.FontSize = 60 * multiplier / meterSquare;
                 // The canvas is always at least the painting height plus 20.
                 double min = this.myPainting.Height + 20;
-                double IconHeight = ((double)60 * multiplier / meterSquare) + (0.5) * this.myPainting.Height + 10;
+                double IconHeight = (60 * multiplier / meterSquare) + (0.5) * this.myPainting.Height + 10;
                 if ((IconHeight < 100))
                 {
                     this.myCanvas.Height = (IconHeight > min ? IconHeight : min);
