@@ -17,8 +17,8 @@ namespace Eldelia
     {
         public int ArtID = 0;
 
-        private Stack<int> MyStack;
-        private Stack<int> MyStack2;
+        private Stack<int> BackStack;
+        private Stack<int> ForwardStack;
         public bool Flip = false;
 
         List<int> Pool = new List<int>();
@@ -26,13 +26,13 @@ namespace Eldelia
         public bool OnImageOne = true;
 
         private DispatcherTimer MyTimer;
-        private DispatcherTimer MyTimer2 = new DispatcherTimer();
+        private DispatcherTimer HideControlsTimer = new DispatcherTimer();
         private PoolType MyPoolType;
         private string TextToShow = null;
         private List<int> ThePool;
         private bool FilterLowRes = false;
         public int MyTime = 30;
-        public int MyTime2 = 10;
+        public int HideControlsTime = 10;
         HashSet<int> DoneSoFar = new HashSet<int>();
         bool FirstTime = true;
         private bool GetThePool = true;
@@ -42,7 +42,7 @@ namespace Eldelia
         private int AddThisToStack = 0;
         private bool DoNotAnimate;
 
-        private static string WIKIURL;
+        private static string WikiUrl;
 
         public Slideshow()
         {
@@ -120,8 +120,8 @@ namespace Eldelia
             btnCropToFit.IsChecked=false;
             btnPause.Content = "\uE103";
             btnInfo.Focus(FocusState.Programmatic);
-            MyStack = new Stack<int>();
-            MyStack2 = new Stack<int>();
+            BackStack = new Stack<int>();
+            ForwardStack = new Stack<int>();
             myFilters.Visibility = Visibility.Collapsed; // default is off
             btnFilter.IsChecked = false;
             // Index 1 is the 30-second entry. Selecting it raises SelectionChanged only when the
@@ -238,13 +238,13 @@ namespace Eldelia
 
             // needs to be stopped because FadeIn could be called over and over again, if user
             // applies a filter or comes back from finished art page and decides to try the other choice
-            MyTimer2.Stop(); // this is for auto-hide controls/footer
+            HideControlsTimer.Stop(); // this is for auto-hide controls/footer
             // Removing the handler before adding it keeps repeated FadeIn calls from attaching
             // HideControls more than once.
-            MyTimer2.Tick -= HideControls;
-            MyTimer2.Tick += HideControls;
-            MyTimer2.Interval = new TimeSpan(0, 0, 0, MyTime2);
-            MyTimer2.Start();
+            HideControlsTimer.Tick -= HideControls;
+            HideControlsTimer.Tick += HideControls;
+            HideControlsTimer.Interval = new TimeSpan(0, 0, 0, HideControlsTime);
+            HideControlsTimer.Start();
         }
 
         public void ShowControlsNow()
@@ -262,7 +262,7 @@ namespace Eldelia
         }
 
         /// <summary>
-        /// Auto-hide fired by MyTimer2. The flag blocks myGrid_PointerMoved for the length of the
+        /// Auto-hide fired by HideControlsTimer. The flag blocks myGrid_PointerMoved for the length of the
         /// fade, so a small mouse movement cannot interrupt the hide halfway.
         /// </summary>
         private async void HideControls(object sender, object e)
@@ -330,9 +330,9 @@ namespace Eldelia
                 MyTimer.Stop();
             }
 
-            if (MyTimer2 != null)
+            if (HideControlsTimer != null)
             {
-                MyTimer2.Stop();
+                HideControlsTimer.Stop();
             }
         }
 
@@ -359,7 +359,7 @@ namespace Eldelia
         /// Picks the next artwork and starts loading it into whichever Image is hidden; the swap
         /// itself happens in that image's ImageOpened handler. Timer ticks and strip taps call this
         /// with a null sender, so only real button or key presses are blocked while an image is
-        /// loading. Forward history in MyStack2 always wins over picking a new work.
+        /// loading. Forward history in ForwardStack always wins over picking a new work.
         /// </summary>
         private void btnNext_Click(object sender = null, RoutedEventArgs e = null)
         {
@@ -375,9 +375,9 @@ namespace Eldelia
             StopTimer();
 
             int ArtIDToShow;
-            if (MyStack2.Count > 0)
+            if (ForwardStack.Count > 0)
             {
-                ArtIDToShow = MyStack2.Pop();
+                ArtIDToShow = ForwardStack.Pop();
             }
             else
             {
@@ -686,9 +686,9 @@ namespace Eldelia
 
             int ArtIDToShow;
 
-            if (MyStack.Count > 0)
+            if (BackStack.Count > 0)
             {
-                ArtIDToShow = MyStack.Pop();
+                ArtIDToShow = BackStack.Pop();
             }
             else
             {
@@ -755,7 +755,7 @@ namespace Eldelia
 
             // Recording the work being left lets Next replay it forward before it picks anything
             // new.
-            MyStack2.Push(ArtID);
+            ForwardStack.Push(ArtID);
 
             ArtID = ArtIDToShow; // nifty single line of code which allows reversal
 
@@ -941,7 +941,7 @@ namespace Eldelia
             // (crop toggle) does not push it again.
             if (AddThisToStack != 0)
             {
-                MyStack.Push(AddThisToStack);
+                BackStack.Push(AddThisToStack);
                 AddThisToStack = 0;
             }
 
@@ -1005,7 +1005,7 @@ namespace Eldelia
                 return;
             }
 
-            prevStrip.Visibility = MyStack.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
+            prevStrip.Visibility = BackStack.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>
@@ -1067,7 +1067,7 @@ namespace Eldelia
 
             if (AddThisToStack != 0)
             {
-                MyStack.Push(AddThisToStack);
+                BackStack.Push(AddThisToStack);
                 AddThisToStack = 0;
             }
 
@@ -1122,7 +1122,7 @@ namespace Eldelia
                 return;
             }
 
-            prevStrip.Visibility = MyStack.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
+            prevStrip.Visibility = BackStack.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void controls_PointerEntered(object sender, PointerRoutedEventArgs e)
@@ -1241,7 +1241,7 @@ namespace Eldelia
             DisableMovementDetection = true;
 
             // Stopping first means the countdown is measured from the most recent activity.
-            MyTimer2.Stop();
+            HideControlsTimer.Stop();
 
             if (controls.Visibility == Visibility.Collapsed)
             {
@@ -1262,10 +1262,10 @@ namespace Eldelia
             }
 
             // Detach-then-attach keeps exactly one HideControls handler on the shared timer.
-            MyTimer2.Tick -= this.HideControls;
-            MyTimer2.Tick += this.HideControls;
-            MyTimer2.Interval = new TimeSpan(0, 0, 0, MyTime2);
-            MyTimer2.Start();
+            HideControlsTimer.Tick -= this.HideControls;
+            HideControlsTimer.Tick += this.HideControls;
+            HideControlsTimer.Interval = new TimeSpan(0, 0, 0, HideControlsTime);
+            HideControlsTimer.Start();
 
             DisableMovementDetection = false;
         }
@@ -1293,9 +1293,9 @@ namespace Eldelia
         /// </summary>
         private async static void CmdWiki(Windows.UI.Popups.IUICommand command)
         {
-            Slideshow.WIKIURL = Slideshow.WIKIURL.Replace("en.m.", "en.");
+            Slideshow.WikiUrl = Slideshow.WikiUrl.Replace("en.m.", "en.");
 
-            await Windows.System.Launcher.LaunchUriAsync(new Uri(Slideshow.WIKIURL));
+            await Windows.System.Launcher.LaunchUriAsync(new Uri(Slideshow.WikiUrl));
         }
 
         /// <summary>
@@ -1646,8 +1646,8 @@ namespace Eldelia
                 return; // very dangerous to change state when this "control" cannot be toggled by the user
             }
 
-            MyStack.Clear(); // clear stack because we will no longer be using the algorithm based on the stack to select art
-            MyStack2.Clear();
+            BackStack.Clear(); // clear stack because we will no longer be using the algorithm based on the stack to select art
+            ForwardStack.Clear();
 
             DoneSoFar = new HashSet<int>(); // this hashet is used to keep track of the current run of images which don't repeat
             DoneSoFar.Add(ArtID);
