@@ -181,8 +181,8 @@ namespace Eldelia
             cmbAspectRatio.SelectedIndex = Iso.AspectRatio;
             cmbCrop.SelectedIndex = Iso.LockScreenCrop;
             myToggle2.IsOn = Iso.LockScreenOn;
-            myToggleSloth.IsOn = Iso.ShowInfoOnLockScreen;
-            myToggleSloth.IsEnabled = Iso.LockScreenOn;
+            myToggleStamp.IsOn = Iso.ShowInfoOnLockScreen;
+            myToggleStamp.IsEnabled = Iso.LockScreenOn;
             myToggle3.IsOn = Iso.NudityFilterOn;
             myToggleVC.IsOn = Iso.ViolenceFilterOn;
             tglReligious.IsOn = Iso.ReligiousFilterOn;
@@ -386,7 +386,7 @@ namespace Eldelia
             // used, so they follow the main switch.
             cmbCrop.IsEnabled = cmbCoverageFilter.IsEnabled = myToggle2.IsOn;
             myToggleW.IsEnabled = myToggle2.IsOn;
-            myToggleSloth.IsEnabled = myToggle2.IsOn;
+            myToggleStamp.IsEnabled = myToggle2.IsOn;
 
             // Only explanatory messages differ by background access and connection. The refresh at
             // the end runs in every case.
@@ -1381,7 +1381,7 @@ namespace Eldelia
         /// Redraws the current Lock Screen image so the details overlay appears or disappears
         /// immediately.
         /// </summary>
-        private async void myToggleSloth_Toggled(object sender, RoutedEventArgs e)
+        private async void myToggleStamp_Toggled(object sender, RoutedEventArgs e)
         {
             if (!Loaded || Ignore)
             {
@@ -1389,7 +1389,7 @@ namespace Eldelia
                 return;
             }
 
-            Iso.ShowInfoOnLockScreen = myToggleSloth.IsOn;
+            Iso.ShowInfoOnLockScreen = myToggleStamp.IsOn;
             await LiveTile.Refresh(RefreshType.BeginLOCKSCREEN, Iso.LockScreenImageID);
 
 

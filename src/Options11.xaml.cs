@@ -822,7 +822,7 @@ namespace Eldelia
         /// <summary>
         /// Writes the info-stamp setting and redraws the current lock screen image with it.
         /// </summary>
-        private async void myToggleSloth_Toggled(object sender, RoutedEventArgs e)
+        private async void myToggleStamp_Toggled(object sender, RoutedEventArgs e)
         {
             if (!Loaded || Ignore)
             {
