@@ -475,7 +475,7 @@ namespace Eldelia
             }
                
                 
-            var result = await msg.ShowAsync();
+            await msg.ShowAsync();
 
 
         }
@@ -484,7 +484,7 @@ namespace Eldelia
         {
             // The URL is looked up when the button is pressed, not when the dialog is built.
             var webBrowserUri = await MyData.GetGalleryURL(_MyGallery);
-            var success = await Launcher.LaunchUriAsync(webBrowserUri);
+            await Launcher.LaunchUriAsync(webBrowserUri);
         }
 
         private void doubleTapped(object sender, DoubleTappedRoutedEventArgs e)

@@ -813,7 +813,7 @@ namespace Eldelia
             // untouched until the refresh is done.
             MyData.IsRefreshing = true;
             MyData.ChangeCursorIcon(false);
-            var whatever = await LiveTile.Refresh(RefreshType.Begin, _MyWorkOfArt.ID);
+            await LiveTile.Refresh(RefreshType.Begin, _MyWorkOfArt.ID);
             mySmallProgressRing.Visibility = Visibility.Collapsed;
             txtMessage.Text = "Done!";
             await Task.Delay(800);

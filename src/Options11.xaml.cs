@@ -505,7 +505,7 @@ namespace Eldelia
         /// </summary>
         private async void CommandInvokedHandler45(IUICommand command)
         {
-            bool result = await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:privacy-backgroundapps"));
+            await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:privacy-backgroundapps"));
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace Eldelia
 
                         // Execution continues after the dialog closes. The combo is now at 7, and
                         // the code below keeps the -1 just stored.
-                        var dialogResult = await msg.ShowAsync();
+                        await msg.ShowAsync();
                     }
                 }
             }
@@ -633,7 +633,7 @@ namespace Eldelia
             UICommand noCommand = new UICommand("Cancel");
             dialog.Commands.Add(noCommand);
 
-            var result = await dialog.ShowAsync();
+            await dialog.ShowAsync();
         }
 
         /// <summary>
@@ -699,7 +699,7 @@ namespace Eldelia
 
         private async void Button_Click(object sender, RoutedEventArgs e)
         {
-            bool result = await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:lockscreen"));
+            await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:lockscreen"));
         }
 
         private async void btnClear_Tapped(object sender, TappedRoutedEventArgs e)
@@ -711,7 +711,7 @@ namespace Eldelia
             UICommand noCommand = new UICommand("Cancel");
             dialog.Commands.Add(noCommand);
 
-            var result = await dialog.ShowAsync();
+            await dialog.ShowAsync();
         }
 
         private void lbLiveTile_Tapped(object sender, TappedRoutedEventArgs e)
@@ -871,7 +871,7 @@ namespace Eldelia
                     msg.Commands.Add(new UICommand("Close"));
                     msg.DefaultCommandIndex = 0;
 
-                    var dialogResult = await msg.ShowAsync();
+                    await msg.ShowAsync();
                 }
             }
             catch { }
@@ -1046,7 +1046,7 @@ namespace Eldelia
                         msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler)));
                         msg.Commands.Add(new UICommand("Close"));
                         msg.DefaultCommandIndex = 0;
-                        var dialogResult = await msg.ShowAsync();
+                        await msg.ShowAsync();
                     }
                     else if (Iso.TileIsFav)
                     {
@@ -1054,7 +1054,7 @@ namespace Eldelia
                         msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler)));
                         msg.Commands.Add(new UICommand("Close"));
                         msg.DefaultCommandIndex = 0;
-                        var dialogResult = await msg.ShowAsync();
+                        await msg.ShowAsync();
                     }
                 }
                 else 
@@ -1076,7 +1076,7 @@ namespace Eldelia
                             msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler2)));
                             msg.Commands.Add(new UICommand("Close"));
                             msg.DefaultCommandIndex = 0;
-                            var dialogResult = await msg.ShowAsync();
+                            await msg.ShowAsync();
                         }
                     }
                     else if (Iso.TileIsFav)
@@ -1090,7 +1090,7 @@ namespace Eldelia
                             msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler2)));
                             msg.Commands.Add(new UICommand("Close"));
                             msg.DefaultCommandIndex = 0;
-                        var dialogResult = await msg.ShowAsync();
+                        await msg.ShowAsync();
                         }
                     }
                     else if (Iso.TileIsCustom) //custom list
@@ -1104,7 +1104,7 @@ namespace Eldelia
                             msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler2)));
                             msg.Commands.Add(new UICommand("Close"));
                             msg.DefaultCommandIndex = 0;
-                        var dialogResult = await msg.ShowAsync();
+                        await msg.ShowAsync();
                         }
                     }
                 }
@@ -1147,7 +1147,7 @@ namespace Eldelia
                         msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler)));
                         msg.Commands.Add(new UICommand("Close"));
                         msg.DefaultCommandIndex = 0;
-                        var dialogResult = await msg.ShowAsync();
+                        await msg.ShowAsync();
                     }
                     else if (Iso.TileIsFav)
                     {
@@ -1155,7 +1155,7 @@ namespace Eldelia
                         msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler)));
                         msg.Commands.Add(new UICommand("Close"));
                         msg.DefaultCommandIndex = 0;
-                        var dialogResult = await msg.ShowAsync();
+                        await msg.ShowAsync();
                     }
                     
                 }
@@ -1178,7 +1178,7 @@ namespace Eldelia
                                 msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler2)));
                                 msg.Commands.Add(new UICommand("Close"));
                                 msg.DefaultCommandIndex = 0;
-                                var dialogResult = await msg.ShowAsync();
+                                await msg.ShowAsync();
                             }
                         }
                         else if (Iso.TileIsFav)
@@ -1192,7 +1192,7 @@ namespace Eldelia
                                 msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler2)));
                                 msg.Commands.Add(new UICommand("Close"));
                                 msg.DefaultCommandIndex = 0;
-                                var dialogResult = await msg.ShowAsync();
+                                await msg.ShowAsync();
                             }
                         }
                         else if (Iso.TileIsCustom) //custom list
@@ -1206,7 +1206,7 @@ namespace Eldelia
                                 msg.Commands.Add(new UICommand("Settings Pane", new UICommandInvokedHandler(this.CommandInvokedHandler2)));
                                 msg.Commands.Add(new UICommand("Close"));
                                 msg.DefaultCommandIndex = 0;
-                                var dialogResult = await msg.ShowAsync();
+                                await msg.ShowAsync();
                             }
                         }
                 }

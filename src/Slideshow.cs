@@ -857,7 +857,7 @@ namespace Eldelia
                 growThis.Stop();
             }
 
-            bool b = await Windows.System.Launcher.LaunchUriAsync(new Uri(String.Format("https://artimages.example/images4000xn/{0}.jpg", ArtID)));
+            await Windows.System.Launcher.LaunchUriAsync(new Uri(String.Format("https://artimages.example/images4000xn/{0}.jpg", ArtID)));
         }
 
         private void infoCard_PointerEntered(object sender, PointerRoutedEventArgs e)

@@ -209,17 +209,17 @@ namespace Eldelia
         #region Buttons
         async private void btnClearFavs_Tapped(object sender, Windows.UI.Xaml.Input.TappedRoutedEventArgs e)
         {
-            bool isWorking = await Windows.System.Launcher.LaunchUriAsync(this.myURIArt);
+            await Windows.System.Launcher.LaunchUriAsync(this.myURIArt);
         }
 
         async private void h1_Click(Windows.UI.Xaml.Documents.Hyperlink sender, Windows.UI.Xaml.Documents.HyperlinkClickEventArgs args)
         {
-            bool isWorking = await Windows.System.Launcher.LaunchUriAsync(this.myURIArtist);
+            await Windows.System.Launcher.LaunchUriAsync(this.myURIArtist);
         }
 
         async private void h2_Click(Windows.UI.Xaml.Documents.Hyperlink sender, Windows.UI.Xaml.Documents.HyperlinkClickEventArgs args)
         {
-            bool isWorking = await Windows.System.Launcher.LaunchUriAsync(this.myURIArt);
+            await Windows.System.Launcher.LaunchUriAsync(this.myURIArt);
         }
 
         private void btnSearchArtist_Tapped(object sender, Windows.UI.Xaml.Input.TappedRoutedEventArgs e)
@@ -251,7 +251,7 @@ namespace Eldelia
 
         async private void btnClearFavs2_Tapped(object sender, Windows.UI.Xaml.Input.TappedRoutedEventArgs e)
         {
-            bool isWorking = await Windows.System.Launcher.LaunchUriAsync(this.myURIArtist);
+            await Windows.System.Launcher.LaunchUriAsync(this.myURIArtist);
         }
     }
 }
