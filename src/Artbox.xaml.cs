@@ -30,7 +30,7 @@ namespace Eldelia
         /// is cleared. Its origin is the image's top-left corner because imgArt sets no
         /// RenderTransformOrigin.
         /// </summary>
-        CompositeTransform _Tranny;
+        CompositeTransform _ImageTransform;
         /// <summary>
         /// True once the image has been zoomed or panned. A tap on the image reads this to choose
         /// between zooming in and resetting.
@@ -80,7 +80,7 @@ namespace Eldelia
         /// The inner button of the lock or live page that the constructor places in column 2. It
         /// stays disabled until imgGhost_Opened enables it.
         /// </summary>
-        Button ThisOne;
+        Button TileButton;
 
         static string _OriginalUri;
 
@@ -89,7 +89,7 @@ namespace Eldelia
         /// <summary>
         /// Margin in pixels, applied on each side when sizing the image and the panel.
         /// </summary>
-        int MyBorder = 40;
+        int EdgeMargin = 40;
 
         /// <summary>
         /// Builds the panel, styles it for the current contrast mode and adds it to the main page
@@ -208,17 +208,17 @@ namespace Eldelia
             {
                 myButtonGrid.Children.Add(_MyLock);
                 Grid.SetColumn(_MyLock, 2);
-                ThisOne = _MyLock.THISBUTTON();
+                TileButton = _MyLock.THISBUTTON();
             }
             else
             {
                 myButtonGrid.Children.Add(_MyLive);
                 Grid.SetColumn(_MyLive, 2);
-                ThisOne = _MyLive.THISBUTTON();
+                TileButton = _MyLive.THISBUTTON();
             }
 
-            ThisOne.IsEnabled = false;
-            ThisOne.Tapped += btnBuyPrint_Tapped;
+            TileButton.IsEnabled = false;
+            TileButton.Tapped += TileButton_Tapped;
 
             fillArtbox();
 
@@ -306,15 +306,15 @@ namespace Eldelia
         /// </summary>
         async void fillArtbox()
         {
-            _Tranny = new CompositeTransform();
-            imgArt.RenderTransform = _Tranny;
+            _ImageTransform = new CompositeTransform();
+            imgArt.RenderTransform = _ImageTransform;
             _ImageMoved = false;
 
             // The 20 and 120 pixels leave room for the panel padding and for the header and button
             // rows. Example on a 1366x768 screen: MaxWidth = 1366 - 20 - 80 = 1266 and MaxHeight =
             // 768 - 120 - 80 = 568.
-            imgArt.MaxWidth = MyData.MyMainPage._ScreenDimensions[0] - 20 - MyBorder - MyBorder;
-            imgArt.MaxHeight = MyData.MyMainPage._ScreenDimensions[1] - 120 - MyBorder - MyBorder;
+            imgArt.MaxWidth = MyData.MyMainPage._ScreenDimensions[0] - 20 - EdgeMargin - EdgeMargin;
+            imgArt.MaxHeight = MyData.MyMainPage._ScreenDimensions[1] - 120 - EdgeMargin - EdgeMargin;
 
             double _AspectRatio = _MyWorkOfArt.AspectRatio;
 
@@ -374,11 +374,11 @@ namespace Eldelia
 
             // The header text widths leave 320 pixels for the close square and some spacing. With
             // the example above, 1266 - 320 - 80 = 866.
-            myArtbox.MaxWidth = imgArt.MaxWidth + MyBorder;
+            myArtbox.MaxWidth = imgArt.MaxWidth + EdgeMargin;
             txtName.MaxWidth = imgArt.MaxWidth;
-            panelArtists.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
-            txtGallery.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
-            panelPlaces.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
+            panelArtists.MaxWidth = imgArt.MaxWidth - 320 - EdgeMargin - EdgeMargin;
+            txtGallery.MaxWidth = imgArt.MaxWidth - 320 - EdgeMargin - EdgeMargin;
+            panelPlaces.MaxWidth = imgArt.MaxWidth - 320 - EdgeMargin - EdgeMargin;
 
             txtName.Text = _MyWorkOfArt.Title2;
 
@@ -474,12 +474,12 @@ namespace Eldelia
         /// </summary>
         public async void addImage()
         {
-            _Tranny = new CompositeTransform();
-            imgArt.RenderTransform = _Tranny;
+            _ImageTransform = new CompositeTransform();
+            imgArt.RenderTransform = _ImageTransform;
             _ImageMoved = false;
 
-            imgArt.MaxWidth = MyData.MyMainPage._ScreenDimensions[0] - 20 - MyBorder - MyBorder;
-            imgArt.MaxHeight = MyData.MyMainPage._ScreenDimensions[1] - 120 - MyBorder - MyBorder;
+            imgArt.MaxWidth = MyData.MyMainPage._ScreenDimensions[0] - 20 - EdgeMargin - EdgeMargin;
+            imgArt.MaxHeight = MyData.MyMainPage._ScreenDimensions[1] - 120 - EdgeMargin - EdgeMargin;
 
             double _AspectRatio = _MyWorkOfArt.AspectRatio;
 
@@ -533,11 +533,11 @@ namespace Eldelia
                 imgArt.Source = new BitmapImage(new Uri("http://www.microsoft.com"));
             }
 
-            myArtbox.MaxWidth = imgArt.MaxWidth + MyBorder;
+            myArtbox.MaxWidth = imgArt.MaxWidth + EdgeMargin;
             txtName.MaxWidth = imgArt.MaxWidth;
-            panelArtists.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
-            txtGallery.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
-            panelPlaces.MaxWidth = imgArt.MaxWidth - 320 - MyBorder - MyBorder;
+            panelArtists.MaxWidth = imgArt.MaxWidth - 320 - EdgeMargin - EdgeMargin;
+            txtGallery.MaxWidth = imgArt.MaxWidth - 320 - EdgeMargin - EdgeMargin;
+            panelPlaces.MaxWidth = imgArt.MaxWidth - 320 - EdgeMargin - EdgeMargin;
         }
 
         /// <summary>
@@ -940,7 +940,7 @@ namespace Eldelia
             
             myBorder.BorderBrush = MyData.BlackBrush;
 
-            ThisOne.IsEnabled = true;
+            TileButton.IsEnabled = true;
 
             btnGallery.IsEnabled = true;
 
@@ -1211,15 +1211,15 @@ namespace Eldelia
             }
         }
 
-        async void btnBuyPrint_Tapped(object sender, TappedRoutedEventArgs e)
+        async void TileButton_Tapped(object sender, TappedRoutedEventArgs e)
         {
             // The button stays disabled while the live tile refreshes, so a second refresh cannot
-            // start on top of the first. ThisOne is enabled only once the image has opened.
-            ThisOne.IsEnabled = false;
+            // start on top of the first. TileButton is enabled only once the image has opened.
+            TileButton.IsEnabled = false;
 
             await LiveTile.Refresh(RefreshType.Begin, _MyWorkOfArt.ID);
 
-            ThisOne.IsEnabled = true;
+            TileButton.IsEnabled = true;
         }
 
         void imgArt_Tapped(object sender, TappedRoutedEventArgs e)
@@ -1233,9 +1233,9 @@ namespace Eldelia
             // instead of zooming further.
             if (_ImageMoved == true)
             {
-                _Tranny = new CompositeTransform();
+                _ImageTransform = new CompositeTransform();
                 _ImageMoved = false;
-                imgArt.RenderTransform = _Tranny;
+                imgArt.RenderTransform = _ImageTransform;
 
                 return;
             }
@@ -1244,28 +1244,28 @@ namespace Eldelia
             // the image's top-left corner.
             Point _Location = e.GetPosition(this.imgArt);
 
-            double oldZoom = _Tranny.ScaleX;
+            double oldZoom = _ImageTransform.ScaleX;
 
-            _Tranny.ScaleX *= 2;
-            _Tranny.ScaleY *= 2;
+            _ImageTransform.ScaleX *= 2;
+            _ImageTransform.ScaleY *= 2;
 
             // The scale never goes below 1, so the image can never become smaller than its frame.
-            _Tranny.ScaleX = _Tranny.ScaleX < 1 ? 1 : _Tranny.ScaleX;
-            _Tranny.ScaleY = _Tranny.ScaleY < 1 ? 1 : _Tranny.ScaleY;
+            _ImageTransform.ScaleX = _ImageTransform.ScaleX < 1 ? 1 : _ImageTransform.ScaleX;
+            _ImageTransform.ScaleY = _ImageTransform.ScaleY < 1 ? 1 : _ImageTransform.ScaleY;
 
             _ImageMoved = true;
 
-            double newZoom = _Tranny.ScaleX;
+            double newZoom = _ImageTransform.ScaleX;
 
             // Shifting by (new - old) * point keeps the tapped point in place. Example: zooming
             // from 1 to 2 at X = 100 moves the image by -100, so that point is drawn at 200 - 100
             // = 100.
-            _Tranny.TranslateX -= (newZoom - oldZoom) * _Location.X;
-            _Tranny.TranslateY -= (newZoom - oldZoom) * _Location.Y;
+            _ImageTransform.TranslateX -= (newZoom - oldZoom) * _Location.X;
+            _ImageTransform.TranslateY -= (newZoom - oldZoom) * _Location.Y;
 
             _ImageMoved = true;
             
-            imgArt.RenderTransform = _Tranny;
+            imgArt.RenderTransform = _ImageTransform;
         }
 
         void imgArt_PointerWheelChanged(object sender, PointerRoutedEventArgs e)
@@ -1279,37 +1279,37 @@ namespace Eldelia
             // centre.
             int delta = e.GetCurrentPoint(this.imgArt).Properties.MouseWheelDelta;
 
-            double oldZoom = _Tranny.ScaleX;
+            double oldZoom = _ImageTransform.ScaleX;
 
             if(delta > 0)
             {
-                _Tranny.ScaleX *= 1.1;
-                _Tranny.ScaleY *= 1.1;
+                _ImageTransform.ScaleX *= 1.1;
+                _ImageTransform.ScaleY *= 1.1;
             }
             else
             {
-                _Tranny.ScaleX /= 1.1;
-                _Tranny.ScaleY /= 1.1;
+                _ImageTransform.ScaleX /= 1.1;
+                _ImageTransform.ScaleY /= 1.1;
             }
 
-            _Tranny.ScaleX = _Tranny.ScaleX < 1 ? 1 : _Tranny.ScaleX;
-            _Tranny.ScaleY = _Tranny.ScaleY < 1 ? 1 : _Tranny.ScaleY;
+            _ImageTransform.ScaleX = _ImageTransform.ScaleX < 1 ? 1 : _ImageTransform.ScaleX;
+            _ImageTransform.ScaleY = _ImageTransform.ScaleY < 1 ? 1 : _ImageTransform.ScaleY;
 
-            double newZoom = _Tranny.ScaleX;
+            double newZoom = _ImageTransform.ScaleX;
 
             _ImageMoved = true;
 
-            _Tranny.TranslateX -= (newZoom - oldZoom) * (imgArt.ActualWidth / 2.0);
-            _Tranny.TranslateY -= (newZoom - oldZoom) * (imgArt.ActualHeight / 2.0);
+            _ImageTransform.TranslateX -= (newZoom - oldZoom) * (imgArt.ActualWidth / 2.0);
+            _ImageTransform.TranslateY -= (newZoom - oldZoom) * (imgArt.ActualHeight / 2.0);
 
             // Rounding to 4 places absorbs floating-point drift from repeated multiply and divide,
             // so zooming back out fully clears the moved flag.
-            if (_Tranny.ScaleX == 1 && Math.Round(_Tranny.TranslateX, 4) == 0 && Math.Round(_Tranny.TranslateY, 4) == 0)
+            if (_ImageTransform.ScaleX == 1 && Math.Round(_ImageTransform.TranslateX, 4) == 0 && Math.Round(_ImageTransform.TranslateY, 4) == 0)
             {
                 _ImageMoved = false;
             }
 
-            imgArt.RenderTransform = _Tranny;
+            imgArt.RenderTransform = _ImageTransform;
         }
 
         void imgArt_ManipulationDelta(object sender, ManipulationDeltaRoutedEventArgs e)
@@ -1320,27 +1320,27 @@ namespace Eldelia
                 return;
             }
 
-            double oldZoom = _Tranny.ScaleX;
+            double oldZoom = _ImageTransform.ScaleX;
 
-            _Tranny.ScaleX *= e.Delta.Scale;
-            _Tranny.ScaleY *= e.Delta.Scale;
+            _ImageTransform.ScaleX *= e.Delta.Scale;
+            _ImageTransform.ScaleY *= e.Delta.Scale;
 
-            _Tranny.ScaleX = _Tranny.ScaleX < 1 ? 1 : _Tranny.ScaleX;
-            _Tranny.ScaleY = _Tranny.ScaleY < 1 ? 1 : _Tranny.ScaleY;
+            _ImageTransform.ScaleX = _ImageTransform.ScaleX < 1 ? 1 : _ImageTransform.ScaleX;
+            _ImageTransform.ScaleY = _ImageTransform.ScaleY < 1 ? 1 : _ImageTransform.ScaleY;
 
             _ImageMoved = true;
 
-            double newZoom = _Tranny.ScaleX;
+            double newZoom = _ImageTransform.ScaleX;
 
             // Pinch zoom keeps the pinch point fixed in the same way as a tap, and the pan is then
             // added on top.
-            _Tranny.TranslateX -= (newZoom - oldZoom) * e.Position.X;
-            _Tranny.TranslateY -= (newZoom - oldZoom) * e.Position.Y;
+            _ImageTransform.TranslateX -= (newZoom - oldZoom) * e.Position.X;
+            _ImageTransform.TranslateY -= (newZoom - oldZoom) * e.Position.Y;
 
-            _Tranny.TranslateX += e.Delta.Translation.X;
-            _Tranny.TranslateY += e.Delta.Translation.Y;
+            _ImageTransform.TranslateX += e.Delta.Translation.X;
+            _ImageTransform.TranslateY += e.Delta.Translation.Y;
 
-            imgArt.RenderTransform = _Tranny;
+            imgArt.RenderTransform = _ImageTransform;
         }
 
         /////////////////////////////////////////////////////////////////
