@@ -44,8 +44,7 @@ namespace Eldelia
             public const uint Black = 4;
         }
 
-        // The same values under the names Custompin switches on; Custompin2 draws the same
-        // colours under the literal cases 0 to 4.
+        // The same values under the names Custompin switches on.
         public const uint NotHighContrast = HighContrastStyle.Standard;
         public const uint LegibleYellowOnBlack = HighContrastStyle.Yellow;
         public const uint LegibleTealBlue = HighContrastStyle.Green;
@@ -59,7 +58,7 @@ namespace Eldelia
         public const string StorageConnectionString = "UseDevelopmentStorage=true";
 
         /// <summary>
-        /// Bing Maps key for the REST Locations service (reverse geocoding in Weasel), a placeholder
+        /// Bing Maps key for the REST Locations service (reverse geocoding in PlaceMarker), a placeholder
         /// like the map control's Credentials in MainPage.xaml.
         /// </summary>
         public const string RevKey = "YOUR_BING_MAPS_KEY";

@@ -17,7 +17,7 @@ namespace Eldelia
         {
             this.InitializeComponent();
             // In high contrast mode, every outline and text uses the system text colour.
-            if (MyData.HighContrastValue != 0)
+            if (MyData.HighContrastValue != MyData.HighContrastStyle.Standard)
             {
                 this.myMan.Foreground = MyData.GetTextColor(true);
                 this.myPainting.Stroke = MyData.GetTextColor(true);
@@ -28,11 +28,11 @@ namespace Eldelia
             }
         }
 
-        public void doIt(double heightPaintingMM, double widthPaintingMM)
+        public void ShowPainting(double heightPaintingMM, double widthPaintingMM)
         {
             _HeightPaintingMM = heightPaintingMM;
             _WidthPaintingMM = widthPaintingMM;
-            bonus();
+            SizePainting();
             this.fadeIn.Begin();
         }
 
@@ -41,7 +41,7 @@ namespace Eldelia
             this.fadeOut.Begin();
         }
 
-        private void bonus()
+        private void SizePainting()
         {
             // Small paintings get a thin outline and no hook.
             if (((_HeightPaintingMM < 250) || (_WidthPaintingMM < 300)))
@@ -142,10 +142,10 @@ namespace Eldelia
                 // multiplier is 55, so the font size stays 60.
                 deltaMeter = DeltaHeight / _HeightPaintingMM;
                 double multiplier = deltaMeter * iconHeight;
-                this.myMan.FontSize = (double)60 * multiplier / meterSquare;
+                this.myMan.FontSize = 60 * multiplier / meterSquare;
                 // The canvas is always at least the painting height plus 20.
                 double min = this.myPainting.Height + 20;
-                double IconHeight = ((double)60 * multiplier / meterSquare) + (0.5) * this.myPainting.Height + 10;
+                double IconHeight = (60 * multiplier / meterSquare) + (0.5) * this.myPainting.Height + 10;
                 if ((IconHeight < 100))
                 {
                     this.myCanvas.Height = (IconHeight > min ? IconHeight : min);
