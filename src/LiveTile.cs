@@ -20,7 +20,7 @@ namespace Eldelia
     {
         public static StorageFolder IsoStore = ApplicationData.Current.LocalFolder;
         public static bool GotNearbyImage = false;
-        public static bool Walrus = false;
+        public static bool GotTripImage = false;
 
         public static async void ClearImageLockScreenStorage()
         {
@@ -167,7 +167,7 @@ namespace Eldelia
                     await Iso.AddBestImagesShown(iD);
                     // In random mode, history is recorded only for trip picks. Normal random picks
                     // use the best-images-shown set instead.
-                    if (!Iso.TileIsRandom || GotNearbyImage || Walrus)
+                    if (!Iso.TileIsRandom || GotNearbyImage || GotTripImage)
                     {
                         List<int> im = Iso.ImageHistory;
                         im.Add(iD);
@@ -626,7 +626,7 @@ namespace Eldelia
             return finalList.OrderBy(i => i.Item1).Select(i => i.Item2).ToList();
         }
 
-        private static async Task<string> Walrus_GetUserCurrentCountry()
+        private static async Task<string> GetUserCurrentCountry()
         {
             try
             {
@@ -653,13 +653,13 @@ namespace Eldelia
             }
         }
 
-        private static async Task<List<int>> CallWalrus()
+        private static async Task<List<int>> GetTripArtworks()
         {
             if (Iso.UserLocation == null)
             {
                 return new List<int>();
             }
-            string myCountry = await Walrus_GetUserCurrentCountry();
+            string myCountry = await GetUserCurrentCountry();
             if (myCountry == string.Empty)
             {
                 return new List<int>();
@@ -674,7 +674,7 @@ namespace Eldelia
             {
                 // An unknown country throws KeyNotFoundException, and the catch turns it into an
                 // empty list.
-                return new WalrusArtwork().Lookup[myCountry].ToList();
+                return new TripArtwork().Lookup[myCountry].ToList();
             }
             catch
             {
@@ -687,7 +687,7 @@ namespace Eldelia
             if (Iso.OnTrip && Iso.LockScreenTrip)
             {
                 GotNearbyImage = false;
-                Walrus = false;
+                GotTripImage = false;
                 List<int> im = Iso.ImageHistory;
 
                 Dictionary<int, int> artTimes = new Dictionary<int, int>();
@@ -709,7 +709,7 @@ namespace Eldelia
                     GotNearbyImage = true;
                     return GetBestNearbyArtwork(myOut, artTimes);
                 }
-                myOut = await CallWalrus();
+                myOut = await GetTripArtworks();
                 myOut = myOut.Except(im).ToList();
                 myOut = myOut.Except(Iso.Last10).ToList();
                 if (Iso.NudityFilterOn)
@@ -726,7 +726,7 @@ namespace Eldelia
 
                 if (myOut.Any())
                 {
-                    Walrus = true;
+                    GotTripImage = true;
                     return myOut.First();
                 }
                 else

@@ -10,7 +10,7 @@ namespace Eldelia
     /// compared with the lower-cased home places). The works held in that country come first,
     /// then the works of its artists held elsewhere; LiveTile takes the first one not yet shown.
     /// </summary>
-    class WalrusArtwork
+    class TripArtwork
     {
         public Dictionary<string, int[]> Lookup = new Dictionary<string, int[]>()
         {

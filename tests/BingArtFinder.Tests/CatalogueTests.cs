@@ -122,7 +122,7 @@ namespace BingArtFinder.Tests
                     "work " + id + " is not held by gallery " + gallery[0]));
             }
 
-            Assert.All(new WalrusArtwork().Lookup.Values.SelectMany(ids => ids), id => Assert.True(IsWork(id), "walrus " + id));
+            Assert.All(new TripArtwork().Lookup.Values.SelectMany(ids => ids), id => Assert.True(IsWork(id), "trip art " + id));
 
             var w = new WhiteList();
             var c = new CoverageBlackList();
