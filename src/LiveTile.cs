@@ -121,7 +121,7 @@ namespace Eldelia
 
             // A copy request reuses the given id instead of picking a new one. An id of 0 or less
             // means "choose next".
-            int iD = copyImageID > 0 ? copyImageID : await GetNextImageID();
+            int imageID = copyImageID > 0 ? copyImageID : await GetNextImageID();
 
             MyData.NextRandomImageID = 0;
             MyData.NextFavImageID = 0;
@@ -133,7 +133,7 @@ namespace Eldelia
             // An id of 0 means no image is left to choose from. The lock screen is reset to the
             // default image and the tile is emptied. The early return leaves the UI controls
             // disabled and TileBeingRefreshed true.
-            if (iD == 0)
+            if (imageID == 0)
             {
                 if (Iso.LockScreenOn)//turn lock screen off if nothing left for lock screen
                 {
@@ -146,31 +146,31 @@ namespace Eldelia
             }
             else
             {
-                goodRefresh = await SaveImages(iD, isLiveTile, isLockScreen);
+                goodRefresh = await SaveImages(imageID, isLiveTile, isLockScreen);
                 if (goodRefresh)
                 {
                     if (isLockScreen)
                     {
                         // The tile is updated only if the lock screen update succeeded, so a
                         // failed lock save skips the tile as well.
-                        goodRefresh = await UpdateLockScreen(iD);
+                        goodRefresh = await UpdateLockScreen(imageID);
                     }
 
                     if (isLiveTile && goodRefresh)
                     {
-                        goodRefresh = await UpdateLiveTile(iD);
+                        goodRefresh = await UpdateLiveTile(imageID);
                     }
                 }
                 if (goodRefresh)
                 {
-                    Iso.AddLast10(iD);
-                    await Iso.AddBestImagesShown(iD);
+                    Iso.AddLast10(imageID);
+                    await Iso.AddBestImagesShown(imageID);
                     // In random mode, history is recorded only for trip picks. Normal random picks
                     // use the best-images-shown set instead.
                     if (!Iso.TileIsRandom || GotNearbyImage || GotTripImage)
                     {
                         List<int> im = Iso.ImageHistory;
-                        im.Add(iD);
+                        im.Add(imageID);
                         Iso.ImageHistory = im;
                     }
                 }
@@ -770,13 +770,13 @@ namespace Eldelia
                 lst = lst.Except(im).ToList();
                 if (lst.Count > 0)
                 {
-                    int bresult0 = lst.First();
+                    int freshFav = lst.First();
 
                     // Each fresh favourite is used once and then removed from the fresh list.
                     // After that, favourites are picked at random from the full list.
-                    Iso.FreshFavsRemove(bresult0);
+                    Iso.FreshFavsRemove(freshFav);
 
-                    return bresult0;
+                    return freshFav;
                 }
                 List<int> flst = Iso.GetFavs();
 
@@ -1169,12 +1169,12 @@ namespace Eldelia
                     case "images21x9infoblur":
                         try
                         {
-                            CloudBlobContainer nuderContainer = MyData.BlobClient.GetContainerReference(myContainer);
-                            CloudBlockBlob nuderImage = nuderContainer.GetBlockBlobReference(imageID + ".jpg");
+                            CloudBlobContainer blurContainer = MyData.BlobClient.GetContainerReference(myContainer);
+                            CloudBlockBlob blurImage = blurContainer.GetBlockBlobReference(imageID + ".jpg");
 
-                            StorageFile myNudedFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
+                            StorageFile myBlurFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                            await nuderImage.DownloadToFileAsync(myNudedFile.Path, System.IO.FileMode.Create);
+                            await blurImage.DownloadToFileAsync(myBlurFile.Path, System.IO.FileMode.Create);
 
                             return true;
                         }
