@@ -1017,7 +1017,7 @@ namespace Eldelia
                             case 3:
                                 // The divisor is 21.5, not 21, so this gives about 0.4186 rather
                                 // than 9/21.
-                                x = (double)9 / 21.5;
+                                x = 9 / 21.5;
                                 break;
                             default:
                                 x = (double)9 / 16;
