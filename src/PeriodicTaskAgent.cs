@@ -15,8 +15,7 @@ namespace Eldelia
             get
             {
                 var taskRegistered = false;
-                var exItem = BackgroundTaskRegistration.AllTasks;
-                foreach (var task in exItem.Values)
+                foreach (var task in BackgroundTaskRegistration.AllTasks.Values)
                 {
                     // Matching is by name only, so duplicate registrations under this name all
                     // stay and still report true.
