@@ -89,17 +89,17 @@ namespace Eldelia
             {
                 // Commas become dots before parsing, so "47,6" reads as 47.6. Several home points
                 // are separated by '*'.
-                List<double> list0 = ((String)L_Get(L_Key.HomeLocationLat)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
-                List<double> list1 = ((String)L_Get(L_Key.HomeLocationLong)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
-                if (list0.Count == 0 || list1.Count == 0)
+                List<double> latitudes = ((String)L_Get(L_Key.HomeLocationLat)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
+                List<double> longitudes = ((String)L_Get(L_Key.HomeLocationLong)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
+                if (latitudes.Count == 0 || longitudes.Count == 0)
                     return null;
                 String myTimeStamp = (String)L_Get(L_Key.HomeLocationTimeStamp);
                 Double myDaysElapsed = (Double)L_Get(L_Key.HomeLocationDaysElapsed);
                 List<GeoC> myGeos = new List<GeoC>();
                 // Latitudes and longitudes are paired by index. The loop runs over the latitude
                 // count, so the longitude list must be at least that long.
-                for (Int32 i = 0; i != list0.Count; ++i)
-                    myGeos.Add(new GeoC(list0[i], list1[i]));
+                for (Int32 i = 0; i != latitudes.Count; ++i)
+                    myGeos.Add(new GeoC(latitudes[i], longitudes[i]));
                 return new HomeRange(myGeos, myTimeStamp, myDaysElapsed);
             }
             set
@@ -301,12 +301,12 @@ namespace Eldelia
             // costs its digit count plus one for the '*' separator, so 1234 adds 5 to len.
             for(Int32 i = myFavs.Count - 1; i != -1; --i)
             {
-                int ll = myFavs[i].ToString().Length + 1;
-                if (i == myFavs.Count) --ll;
-                len += ll;
+                int idLength = myFavs[i].ToString().Length + 1;
+                if (i == myFavs.Count) --idLength;
+                len += idLength;
                 // When the running length reaches 4096, the ids counted so far (from beginner down
                 // to i+1) are written as one chunk. The current id then starts the next chunk,
-                // which is why len restarts at ll rather than zero.
+                // which is why len restarts at idLength rather than zero.
                 if(len >= 4096)
                 {
                     List<Int32> list = new List<Int32>();
@@ -318,7 +318,7 @@ namespace Eldelia
                     R_Settings.Values[String.Concat("favorites", ++position)] = String.Join("*", list);
                     beginner = i;
                     included = 0;
-                    len = ll;
+                    len = idLength;
                 }
                 included++;
             }
@@ -344,9 +344,9 @@ namespace Eldelia
             Int32 position = 0;
             for (Int32 i = myFavs.Count - 1; i != -1; --i)
             {
-                int ll = myFavs[i].ToString().Length + 1;
-                if (i == myFavs.Count) --ll;
-                len += ll;
+                int idLength = myFavs[i].ToString().Length + 1;
+                if (i == myFavs.Count) --idLength;
+                len += idLength;
                 if (len >= 4096)
                 {
                     List<Int32> list = new List<Int32>();
@@ -356,7 +356,7 @@ namespace Eldelia
                     R_Settings.Values[String.Concat("favorites", ++position)] = String.Join("*", list);
                     beginner = i;
                     included = 0;
-                    len = ll;
+                    len = idLength;
                 }
                 included++;
             }
@@ -486,13 +486,13 @@ namespace Eldelia
         {
             get 
             {
-                Double double0 = (Double)L_Get(L_Key.UserLocationLat);
-                Double double1 = (Double)L_Get(L_Key.UserLocationLong);
+                Double latitude = (Double)L_Get(L_Key.UserLocationLat);
+                Double longitude = (Double)L_Get(L_Key.UserLocationLong);
                 // A stored 0,0 means no location. For the same reason, setting null stores 0 for
                 // both values.
-                if (double0 == 0 && double1 == 0)
+                if (latitude == 0 && longitude == 0)
                     return null;
-                return new Double[] { double0, double1 };
+                return new Double[] { latitude, longitude };
             }
             set
             {
