@@ -544,16 +544,16 @@ namespace Eldelia
             // added.
             if(mySearchHistory.Count < 15)
             {
-                Boolean addIt = false;
+                Boolean alreadyThere = false;
                 foreach (var item in mySearchHistory)
                 {
                     if (item.ToLower() == addition.ToLower())
                     {
-                        addIt = true;
+                        alreadyThere = true;
                         break;
                     }
                 }
-                if (!addIt)
+                if (!alreadyThere)
                 {
                     mySearchHistory.Add(addition);
                     SearchHistory = mySearchHistory;
@@ -561,16 +561,16 @@ namespace Eldelia
             }
             else if(mySearchHistory.Count == 15 && !mySearchHistory.Contains(addition))
             {
-                Boolean addIt = false;
+                Boolean alreadyThere = false;
                 foreach (var item in mySearchHistory)
                 {
                     if (item.ToLower() == addition.ToLower())
                     {
-                        addIt = true;
+                        alreadyThere = true;
                         break;
                     }
                 }
-                if (!addIt)
+                if (!alreadyThere)
                 {
                     mySearchHistory.RemoveAt(0);
                     mySearchHistory.Add(addition);
@@ -610,13 +610,13 @@ namespace Eldelia
             if (!FavKeyID.StartsWith("favorites"))
                 L_Settings.Values.Remove(L_Key.FavKey.ToString());
 
-            List<String> myBad = new List<String>();
+            List<String> keyNames = new List<String>();
             foreach(L_Key item in Enum.GetValues(typeof(L_Key)))
-                myBad.Add(item.ToString());
+                keyNames.Add(item.ToString());
             List<String> myRemove = new List<String>();
             // Local keys not named in L_Key are deleted, except those containing "config".
             foreach(var item in L_Settings.Values.Keys)
-                if (!myBad.Contains(item) && !item.ToLower().Contains("config"))
+                if (!keyNames.Contains(item) && !item.ToLower().Contains("config"))
                     myRemove.Add(item);
             foreach (var item in myRemove)
                 L_Settings.Values.Remove(item);
@@ -678,7 +678,7 @@ namespace Eldelia
                 foreach (var item in myFiles)
                 {
                     String name = item.Name.ToString().ToLower();
-                    Boolean yes = false;
+                    Boolean inUse = false;
                     // A cached file is deleted only when it is a lock_, square_ or wide_ image
                     // that is no longer in use. All other files are skipped.
                     if (name.Contains("lock_"))
@@ -688,25 +688,25 @@ namespace Eldelia
                     }
                     else if (name.Contains("square_"))
                     {
-                        foreach (Int32 who in TileImageIDs)
-                            if (name == ("square_" + who + ".jpg"))
+                        foreach (Int32 tileImageID in TileImageIDs)
+                            if (name == ("square_" + tileImageID + ".jpg"))
                             {
-                                yes = true;
+                                inUse = true;
                                 break;
                             }
                     }
                     else if (name.Contains("wide_"))
                     {
-                        foreach (Int32 who in TileImageIDs)
-                            if (name == ("wide_" + who + ".jpg"))
+                        foreach (Int32 tileImageID in TileImageIDs)
+                            if (name == ("wide_" + tileImageID + ".jpg"))
                             {
-                                yes = true;
+                                inUse = true;
                                 break;
                             }
                     }
                     else
                         continue;
-                    if (yes)
+                    if (inUse)
                         continue;
                     // Each delete is attempted separately, so one failure does not stop the rest.
                     try { await item.DeleteAsync(StorageDeleteOption.Default); } catch { }
