@@ -597,8 +597,7 @@ namespace Eldelia
                 ShowToastLock = RefreshInterval >= 60;
             if (L_Settings.Values.ContainsKey("OfflineHome"))
             {
-                String stop = (String)L_Settings.Values["OfflineHome"];
-                L_Settings.Values[L_Key.ShowedOfflineHome.ToString()] = stop != string.Empty;
+                L_Settings.Values[L_Key.ShowedOfflineHome.ToString()] = (String)L_Settings.Values["OfflineHome"] != string.Empty;
             }
             if (L_Settings.Values.ContainsKey(L_Key.OfflineDelete.ToString()))
                 if (L_Settings.Values[L_Key.OfflineDelete.ToString()] == null)
@@ -677,7 +676,7 @@ namespace Eldelia
                 var myFiles = await ApplicationData.Current.LocalFolder.GetFilesAsync();
                 foreach (var item in myFiles)
                 {
-                    String name = item.Name.ToString().ToLower();
+                    String name = item.Name.ToLower();
                     Boolean inUse = false;
                     // A cached file is deleted only when it is a lock_, square_ or wide_ image
                     // that is no longer in use. All other files are skipped.
