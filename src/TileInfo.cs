@@ -263,10 +263,10 @@ namespace Eldelia
                 // Countries not in the table fall back to the plain-name checks above only.
                 if (!mDict.ContainsKey(myCountry)) { return false; }
 
-                string mOtherCountry = mDict[myCountry];
-                if (myGallery.StartsWith(mOtherCountry + " ")) { return true; }
-                else if (myGallery.Contains(" " + mOtherCountry + " ")) { return true; }
-                else if (myGallery.EndsWith(" " + mOtherCountry)) { return true; }
+                string mCountryAdjective = mDict[myCountry];
+                if (myGallery.StartsWith(mCountryAdjective + " ")) { return true; }
+                else if (myGallery.Contains(" " + mCountryAdjective + " ")) { return true; }
+                else if (myGallery.EndsWith(" " + mCountryAdjective)) { return true; }
                 return false;
             }
         }
