@@ -328,16 +328,16 @@ namespace Eldelia
                 else
                 {
                     XmlDocument myMedTemplate = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare310x310Image);
-                    XmlNodeList myMedTextElements = myMedTemplate.GetElementsByTagName("image");
+                    XmlNodeList myMedImageElements = myMedTemplate.GetElementsByTagName("image");
                     XmlDocument myWideTemplate = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWide310x150Image);
-                    XmlNodeList myWideTextElements = myWideTemplate.GetElementsByTagName("image");
+                    XmlNodeList myWideImageElements = myWideTemplate.GetElementsByTagName("image");
                     XmlDocument mySmallTemplate = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare150x150Image);
-                    XmlNodeList mySmallTextElements = mySmallTemplate.GetElementsByTagName("image");
+                    XmlNodeList mySmallImageElements = mySmallTemplate.GetElementsByTagName("image");
 
 
-                    ((XmlElement)myMedTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
-                    ((XmlElement)myWideTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileWide);
-                    ((XmlElement)mySmallTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
+                    ((XmlElement)myMedImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
+                    ((XmlElement)myWideImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileWide);
+                    ((XmlElement)mySmallImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
 
                     // This builds one tile payload holding three bindings: the large square
                     // document, with the wide and small-square bindings spliced in just before its
@@ -500,15 +500,15 @@ namespace Eldelia
                     string mySquareText = "square_" + Iso.TileImageIDs.Last() + ".jpg";
                     string myWideText = "wide_" + Iso.TileImageIDs.Last() + ".jpg";
                     XmlDocument myMedTemplateIO = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare310x310Image);
-                    XmlNodeList myMedTextElements = myMedTemplateIO.GetElementsByTagName("image");
+                    XmlNodeList myMedImageElements = myMedTemplateIO.GetElementsByTagName("image");
                     XmlDocument myWideTemplateIO = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWide310x150Image);
-                    XmlNodeList myWideTextElements = myWideTemplateIO.GetElementsByTagName("image");
+                    XmlNodeList myWideImageElements = myWideTemplateIO.GetElementsByTagName("image");
                     XmlDocument mySmallTemplateIO = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare150x150Image);
-                    XmlNodeList mySmallTextElements = mySmallTemplateIO.GetElementsByTagName("image");
+                    XmlNodeList mySmallImageElements = mySmallTemplateIO.GetElementsByTagName("image");
 
-                    ((XmlElement)myMedTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
-                    ((XmlElement)myWideTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myWideText);
-                    ((XmlElement)mySmallTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
+                    ((XmlElement)myMedImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
+                    ((XmlElement)myWideImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myWideText);
+                    ((XmlElement)mySmallImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
 
 
                     string part1 = myMedTemplateIO.GetXml();
