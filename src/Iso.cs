@@ -89,17 +89,17 @@ namespace Eldelia
             {
                 // Commas become dots before parsing, so "47,6" reads as 47.6. Several home points
                 // are separated by '*'.
-                List<double> list0 = ((String)L_Get(L_Key.HomeLocationLat)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
-                List<double> list1 = ((String)L_Get(L_Key.HomeLocationLong)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
-                if (list0.Count == 0 || list1.Count == 0)
+                List<double> latitudes = ((String)L_Get(L_Key.HomeLocationLat)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
+                List<double> longitudes = ((String)L_Get(L_Key.HomeLocationLong)).Replace(",", ".").Split(new Char[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToList();
+                if (latitudes.Count == 0 || longitudes.Count == 0)
                     return null;
                 String myTimeStamp = (String)L_Get(L_Key.HomeLocationTimeStamp);
                 Double myDaysElapsed = (Double)L_Get(L_Key.HomeLocationDaysElapsed);
                 List<GeoC> myGeos = new List<GeoC>();
                 // Latitudes and longitudes are paired by index. The loop runs over the latitude
                 // count, so the longitude list must be at least that long.
-                for (Int32 i = 0; i != list0.Count; ++i)
-                    myGeos.Add(new GeoC(list0[i], list1[i]));
+                for (Int32 i = 0; i != latitudes.Count; ++i)
+                    myGeos.Add(new GeoC(latitudes[i], longitudes[i]));
                 return new HomeRange(myGeos, myTimeStamp, myDaysElapsed);
             }
             set
@@ -301,12 +301,12 @@ namespace Eldelia
             // costs its digit count plus one for the '*' separator, so 1234 adds 5 to len.
             for(Int32 i = myFavs.Count - 1; i != -1; --i)
             {
-                int ll = myFavs[i].ToString().Length + 1;
-                if (i == myFavs.Count) --ll;
-                len += ll;
+                int idLength = myFavs[i].ToString().Length + 1;
+                if (i == myFavs.Count) --idLength;
+                len += idLength;
                 // When the running length reaches 4096, the ids counted so far (from beginner down
                 // to i+1) are written as one chunk. The current id then starts the next chunk,
-                // which is why len restarts at ll rather than zero.
+                // which is why len restarts at idLength rather than zero.
                 if(len >= 4096)
                 {
                     List<Int32> list = new List<Int32>();
@@ -318,7 +318,7 @@ namespace Eldelia
                     R_Settings.Values[String.Concat("favorites", ++position)] = String.Join("*", list);
                     beginner = i;
                     included = 0;
-                    len = ll;
+                    len = idLength;
                 }
                 included++;
             }
@@ -344,9 +344,9 @@ namespace Eldelia
             Int32 position = 0;
             for (Int32 i = myFavs.Count - 1; i != -1; --i)
             {
-                int ll = myFavs[i].ToString().Length + 1;
-                if (i == myFavs.Count) --ll;
-                len += ll;
+                int idLength = myFavs[i].ToString().Length + 1;
+                if (i == myFavs.Count) --idLength;
+                len += idLength;
                 if (len >= 4096)
                 {
                     List<Int32> list = new List<Int32>();
@@ -356,7 +356,7 @@ namespace Eldelia
                     R_Settings.Values[String.Concat("favorites", ++position)] = String.Join("*", list);
                     beginner = i;
                     included = 0;
-                    len = ll;
+                    len = idLength;
                 }
                 included++;
             }
@@ -486,13 +486,13 @@ namespace Eldelia
         {
             get 
             {
-                Double double0 = (Double)L_Get(L_Key.UserLocationLat);
-                Double double1 = (Double)L_Get(L_Key.UserLocationLong);
+                Double latitude = (Double)L_Get(L_Key.UserLocationLat);
+                Double longitude = (Double)L_Get(L_Key.UserLocationLong);
                 // A stored 0,0 means no location. For the same reason, setting null stores 0 for
                 // both values.
-                if (double0 == 0 && double1 == 0)
+                if (latitude == 0 && longitude == 0)
                     return null;
-                return new Double[] { double0, double1 };
+                return new Double[] { latitude, longitude };
             }
             set
             {
@@ -544,16 +544,16 @@ namespace Eldelia
             // added.
             if(mySearchHistory.Count < 15)
             {
-                Boolean addIt = false;
+                Boolean alreadyThere = false;
                 foreach (var item in mySearchHistory)
                 {
                     if (item.ToLower() == addition.ToLower())
                     {
-                        addIt = true;
+                        alreadyThere = true;
                         break;
                     }
                 }
-                if (!addIt)
+                if (!alreadyThere)
                 {
                     mySearchHistory.Add(addition);
                     SearchHistory = mySearchHistory;
@@ -561,16 +561,16 @@ namespace Eldelia
             }
             else if(mySearchHistory.Count == 15 && !mySearchHistory.Contains(addition))
             {
-                Boolean addIt = false;
+                Boolean alreadyThere = false;
                 foreach (var item in mySearchHistory)
                 {
                     if (item.ToLower() == addition.ToLower())
                     {
-                        addIt = true;
+                        alreadyThere = true;
                         break;
                     }
                 }
-                if (!addIt)
+                if (!alreadyThere)
                 {
                     mySearchHistory.RemoveAt(0);
                     mySearchHistory.Add(addition);
@@ -597,8 +597,7 @@ namespace Eldelia
                 ShowToastLock = RefreshInterval >= 60;
             if (L_Settings.Values.ContainsKey("OfflineHome"))
             {
-                String stop = (String)L_Settings.Values["OfflineHome"];
-                L_Settings.Values[L_Key.ShowedOfflineHome.ToString()] = stop != string.Empty;
+                L_Settings.Values[L_Key.ShowedOfflineHome.ToString()] = (String)L_Settings.Values["OfflineHome"] != string.Empty;
             }
             if (L_Settings.Values.ContainsKey(L_Key.OfflineDelete.ToString()))
                 if (L_Settings.Values[L_Key.OfflineDelete.ToString()] == null)
@@ -610,13 +609,13 @@ namespace Eldelia
             if (!FavKeyID.StartsWith("favorites"))
                 L_Settings.Values.Remove(L_Key.FavKey.ToString());
 
-            List<String> myBad = new List<String>();
+            List<String> keyNames = new List<String>();
             foreach(L_Key item in Enum.GetValues(typeof(L_Key)))
-                myBad.Add(item.ToString());
+                keyNames.Add(item.ToString());
             List<String> myRemove = new List<String>();
             // Local keys not named in L_Key are deleted, except those containing "config".
             foreach(var item in L_Settings.Values.Keys)
-                if (!myBad.Contains(item) && !item.ToLower().Contains("config"))
+                if (!keyNames.Contains(item) && !item.ToLower().Contains("config"))
                     myRemove.Add(item);
             foreach (var item in myRemove)
                 L_Settings.Values.Remove(item);
@@ -677,8 +676,8 @@ namespace Eldelia
                 var myFiles = await ApplicationData.Current.LocalFolder.GetFilesAsync();
                 foreach (var item in myFiles)
                 {
-                    String name = item.Name.ToString().ToLower();
-                    Boolean yes = false;
+                    String name = item.Name.ToLower();
+                    Boolean inUse = false;
                     // A cached file is deleted only when it is a lock_, square_ or wide_ image
                     // that is no longer in use. All other files are skipped.
                     if (name.Contains("lock_"))
@@ -688,25 +687,25 @@ namespace Eldelia
                     }
                     else if (name.Contains("square_"))
                     {
-                        foreach (Int32 who in TileImageIDs)
-                            if (name == ("square_" + who + ".jpg"))
+                        foreach (Int32 tileImageID in TileImageIDs)
+                            if (name == ("square_" + tileImageID + ".jpg"))
                             {
-                                yes = true;
+                                inUse = true;
                                 break;
                             }
                     }
                     else if (name.Contains("wide_"))
                     {
-                        foreach (Int32 who in TileImageIDs)
-                            if (name == ("wide_" + who + ".jpg"))
+                        foreach (Int32 tileImageID in TileImageIDs)
+                            if (name == ("wide_" + tileImageID + ".jpg"))
                             {
-                                yes = true;
+                                inUse = true;
                                 break;
                             }
                     }
                     else
                         continue;
-                    if (yes)
+                    if (inUse)
                         continue;
                     // Each delete is attempted separately, so one failure does not stop the rest.
                     try { await item.DeleteAsync(StorageDeleteOption.Default); } catch { }

@@ -20,7 +20,7 @@ namespace Eldelia
     {
         public static StorageFolder IsoStore = ApplicationData.Current.LocalFolder;
         public static bool GotNearbyImage = false;
-        public static bool Walrus = false;
+        public static bool GotTripImage = false;
 
         public static async void ClearImageLockScreenStorage()
         {
@@ -121,7 +121,7 @@ namespace Eldelia
 
             // A copy request reuses the given id instead of picking a new one. An id of 0 or less
             // means "choose next".
-            int iD = copyImageID > 0 ? copyImageID : await GetNextImageID();
+            int imageID = copyImageID > 0 ? copyImageID : await GetNextImageID();
 
             MyData.NextRandomImageID = 0;
             MyData.NextFavImageID = 0;
@@ -133,7 +133,7 @@ namespace Eldelia
             // An id of 0 means no image is left to choose from. The lock screen is reset to the
             // default image and the tile is emptied. The early return leaves the UI controls
             // disabled and TileBeingRefreshed true.
-            if (iD == 0)
+            if (imageID == 0)
             {
                 if (Iso.LockScreenOn)//turn lock screen off if nothing left for lock screen
                 {
@@ -146,31 +146,31 @@ namespace Eldelia
             }
             else
             {
-                goodRefresh = await SaveImages(iD, isLiveTile, isLockScreen);
+                goodRefresh = await SaveImages(imageID, isLiveTile, isLockScreen);
                 if (goodRefresh)
                 {
                     if (isLockScreen)
                     {
                         // The tile is updated only if the lock screen update succeeded, so a
                         // failed lock save skips the tile as well.
-                        goodRefresh = await UpdateLockScreen(iD);
+                        goodRefresh = await UpdateLockScreen(imageID);
                     }
 
                     if (isLiveTile && goodRefresh)
                     {
-                        goodRefresh = await UpdateLiveTile(iD);
+                        goodRefresh = await UpdateLiveTile(imageID);
                     }
                 }
                 if (goodRefresh)
                 {
-                    Iso.AddLast10(iD);
-                    await Iso.AddBestImagesShown(iD);
+                    Iso.AddLast10(imageID);
+                    await Iso.AddBestImagesShown(imageID);
                     // In random mode, history is recorded only for trip picks. Normal random picks
                     // use the best-images-shown set instead.
-                    if (!Iso.TileIsRandom || GotNearbyImage || Walrus)
+                    if (!Iso.TileIsRandom || GotNearbyImage || GotTripImage)
                     {
                         List<int> im = Iso.ImageHistory;
-                        im.Add(iD);
+                        im.Add(imageID);
                         Iso.ImageHistory = im;
                     }
                 }
@@ -328,16 +328,16 @@ namespace Eldelia
                 else
                 {
                     XmlDocument myMedTemplate = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare310x310Image);
-                    XmlNodeList myMedTextElements = myMedTemplate.GetElementsByTagName("image");
+                    XmlNodeList myMedImageElements = myMedTemplate.GetElementsByTagName("image");
                     XmlDocument myWideTemplate = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWide310x150Image);
-                    XmlNodeList myWideTextElements = myWideTemplate.GetElementsByTagName("image");
+                    XmlNodeList myWideImageElements = myWideTemplate.GetElementsByTagName("image");
                     XmlDocument mySmallTemplate = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare150x150Image);
-                    XmlNodeList mySmallTextElements = mySmallTemplate.GetElementsByTagName("image");
+                    XmlNodeList mySmallImageElements = mySmallTemplate.GetElementsByTagName("image");
 
 
-                    ((XmlElement)myMedTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
-                    ((XmlElement)myWideTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileWide);
-                    ((XmlElement)mySmallTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
+                    ((XmlElement)myMedImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
+                    ((XmlElement)myWideImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileWide);
+                    ((XmlElement)mySmallImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myFileSquare);
 
                     // This builds one tile payload holding three bindings: the large square
                     // document, with the wide and small-square bindings spliced in just before its
@@ -500,15 +500,15 @@ namespace Eldelia
                     string mySquareText = "square_" + Iso.TileImageIDs.Last() + ".jpg";
                     string myWideText = "wide_" + Iso.TileImageIDs.Last() + ".jpg";
                     XmlDocument myMedTemplateIO = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare310x310Image);
-                    XmlNodeList myMedTextElements = myMedTemplateIO.GetElementsByTagName("image");
+                    XmlNodeList myMedImageElements = myMedTemplateIO.GetElementsByTagName("image");
                     XmlDocument myWideTemplateIO = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWide310x150Image);
-                    XmlNodeList myWideTextElements = myWideTemplateIO.GetElementsByTagName("image");
+                    XmlNodeList myWideImageElements = myWideTemplateIO.GetElementsByTagName("image");
                     XmlDocument mySmallTemplateIO = TileUpdateManager.GetTemplateContent(TileTemplateType.TileSquare150x150Image);
-                    XmlNodeList mySmallTextElements = mySmallTemplateIO.GetElementsByTagName("image");
+                    XmlNodeList mySmallImageElements = mySmallTemplateIO.GetElementsByTagName("image");
 
-                    ((XmlElement)myMedTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
-                    ((XmlElement)myWideTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + myWideText);
-                    ((XmlElement)mySmallTextElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
+                    ((XmlElement)myMedImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
+                    ((XmlElement)myWideImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + myWideText);
+                    ((XmlElement)mySmallImageElements[0]).SetAttribute("src", "ms-appdata:///local/" + mySquareText);
 
 
                     string part1 = myMedTemplateIO.GetXml();
@@ -626,7 +626,7 @@ namespace Eldelia
             return finalList.OrderBy(i => i.Item1).Select(i => i.Item2).ToList();
         }
 
-        private static async Task<string> Walrus_GetUserCurrentCountry()
+        private static async Task<string> GetUserCurrentCountry()
         {
             try
             {
@@ -653,13 +653,13 @@ namespace Eldelia
             }
         }
 
-        private static async Task<List<int>> CallWalrus()
+        private static async Task<List<int>> GetTripArtworks()
         {
             if (Iso.UserLocation == null)
             {
                 return new List<int>();
             }
-            string myCountry = await Walrus_GetUserCurrentCountry();
+            string myCountry = await GetUserCurrentCountry();
             if (myCountry == string.Empty)
             {
                 return new List<int>();
@@ -674,7 +674,7 @@ namespace Eldelia
             {
                 // An unknown country throws KeyNotFoundException, and the catch turns it into an
                 // empty list.
-                return new WalrusArtwork().Lookup[myCountry].ToList();
+                return new TripArtwork().Lookup[myCountry].ToList();
             }
             catch
             {
@@ -687,7 +687,7 @@ namespace Eldelia
             if (Iso.OnTrip && Iso.LockScreenTrip)
             {
                 GotNearbyImage = false;
-                Walrus = false;
+                GotTripImage = false;
                 List<int> im = Iso.ImageHistory;
 
                 Dictionary<int, int> artTimes = new Dictionary<int, int>();
@@ -709,7 +709,7 @@ namespace Eldelia
                     GotNearbyImage = true;
                     return GetBestNearbyArtwork(myOut, artTimes);
                 }
-                myOut = await CallWalrus();
+                myOut = await GetTripArtworks();
                 myOut = myOut.Except(im).ToList();
                 myOut = myOut.Except(Iso.Last10).ToList();
                 if (Iso.NudityFilterOn)
@@ -726,7 +726,7 @@ namespace Eldelia
 
                 if (myOut.Any())
                 {
-                    Walrus = true;
+                    GotTripImage = true;
                     return myOut.First();
                 }
                 else
@@ -770,13 +770,13 @@ namespace Eldelia
                 lst = lst.Except(im).ToList();
                 if (lst.Count > 0)
                 {
-                    int bresult0 = lst.First();
+                    int freshFav = lst.First();
 
                     // Each fresh favourite is used once and then removed from the fresh list.
                     // After that, favourites are picked at random from the full list.
-                    Iso.FreshFavsRemove(bresult0);
+                    Iso.FreshFavsRemove(freshFav);
 
-                    return bresult0;
+                    return freshFav;
                 }
                 List<int> flst = Iso.GetFavs();
 
@@ -1017,7 +1017,7 @@ namespace Eldelia
                             case 3:
                                 // The divisor is 21.5, not 21, so this gives about 0.4186 rather
                                 // than 9/21.
-                                x = (double)9 / 21.5;
+                                x = 9 / 21.5;
                                 break;
                             default:
                                 x = (double)9 / 16;
@@ -1169,12 +1169,12 @@ namespace Eldelia
                     case "images21x9infoblur":
                         try
                         {
-                            CloudBlobContainer nuderContainer = MyData.BlobClient.GetContainerReference(myContainer);
-                            CloudBlockBlob nuderImage = nuderContainer.GetBlockBlobReference(imageID + ".jpg");
+                            CloudBlobContainer blurContainer = MyData.BlobClient.GetContainerReference(myContainer);
+                            CloudBlockBlob blurImage = blurContainer.GetBlockBlobReference(imageID + ".jpg");
 
-                            StorageFile myNudedFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
+                            StorageFile myBlurFile = await ApplicationData.Current.LocalFolder.CreateFileAsync(source, CreationCollisionOption.ReplaceExisting);
 
-                            await nuderImage.DownloadToFileAsync(myNudedFile.Path, System.IO.FileMode.Create);
+                            await blurImage.DownloadToFileAsync(myBlurFile.Path, System.IO.FileMode.Create);
 
                             return true;
                         }
